@@ -86,7 +86,7 @@ namespace DorvoNex
          * 
          * @return the complete frame as byte array.
          */
-        public byte[] getBytes()
+        public override byte[] getBytes()
         {
             // The payload is rebuilt before the checksum and length are computed, so both reflect
             // the latest field values.

@@ -7,7 +7,7 @@ namespace DorvoNex
     /// proto layer that we can ignore, but it must know how to frame it for downstream transport within whatever physical Hardware
     /// Abstraction Layer it is talking peer to peer with.
     /// </summary>
-    public abstract class RSECommand
+    public abstract class RSECommand : PRIROLORCommand
     {
         /// <summary>
         /// Backing field for Payload. It is written only through the Payload setter, so
@@ -51,6 +51,11 @@ namespace DorvoNex
         public int CheckSum { get; set; } = 0;
 
         public RSECommand() { }
+
+        /// <summary>
+        /// The frame as sent; AbstractRSECommand builds it with its own checksum.
+        /// </summary>
+        public abstract byte[] getBytes();
 
         /// <summary>
         /// Constructor for the command type

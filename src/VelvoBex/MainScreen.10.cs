@@ -9,7 +9,6 @@ using VelvoBex.Data;
 using VelvoBex.Data.ListItems;
 using Zigbee;
 using DorvoNex;
-using DorvoNex.Devices.Network;
 using DorvoNex.Devices.ZCLGeneral;
 
 namespace VelvoBex

@@ -6,15 +6,9 @@ using System.Windows.Forms;
 
 using DorvoNex;
 using DorvoNex.Devices.ZigBeeAPS;
-using DorvoNex.Devices.ZCLCommands;
 using DorvoNex.Devices.ZCLGeneral;
-using DorvoNex.Devices.ZCLSE;
-using DorvoNex.Devices.InfoBlock;
-using DorvoNex.Devices.ExternalMemory;
-using DorvoNex.Devices.FastPolling;
 using DorvoNex.Devices.Utility;
 using DorvoNex.Devices.Bootload;
-using DorvoNex.Devices.RSETransfer;
 using DorvoNex.Devices.CustomMessage;
 using VelvoBex.Data;
 

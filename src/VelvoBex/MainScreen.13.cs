@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using RSED_Definitions;
-using VelvoBex.Communications.Parsing;
 using VelvoBex.Communications.Serial;
 
 using DorvoNex;

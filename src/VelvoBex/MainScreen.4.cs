@@ -9,12 +9,7 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 using VelvoBex.Communications.Serial;
-using VelvoBex.Communications.Utility;
-using VelvoBex.Communications.XBee;
-using RseSerialControl;
 using DorvoNex;
-using Zigbee = VelvoBex.Communications.Zigbee;
-using ZigbeeWPAN;
 using VelvoBex.Data;
 
 

@@ -10,7 +10,6 @@ using DorvoNex.Devices.ZigbeeNetwork;
 
 using DorvoNex.Devices.SmartEnergy;
 
-using VelvoBex.Devices;
 
 using VelvoBex.Data.ListItems;
 

@@ -7,9 +7,6 @@ using System.Xml.Serialization;
 
 using VelvoBex.Data;
 using VelvoBex.Data.ListItems;
-using VelvoBex.Network;
-using VelvoBex.RIPCommands;
-using VelvoBex.PRIROLORCommands;
 using Zigbee;
 
 using DorvoNex;
@@ -181,7 +178,7 @@ namespace VelvoBex {
         }
 
         // Append a new Price to the DataGridView
-        public void appendToPriceReceivedList(PRIROLORPriceEventReceived per) {
+        public void appendToPriceReceivedList(RSEPriceEventReceived per) {
             priceReceivedList.Add(per);
             // The selection moves to the last row so the newest price stays in view.
             scrollToPriceReceivedBottom();
@@ -209,7 +206,7 @@ namespace VelvoBex {
             // Each request is only queued while the port is open. Otherwise the error is logged
             // and also shown to the user.
             if (portOpen) {
-                PRIROLORPriceCachedEventCountRequest priceCachedEventCountRequest = new PRIROLORPriceCachedEventCountRequest();
+                RSEPriceCachedEventCountRequest priceCachedEventCountRequest = new RSEPriceCachedEventCountRequest();
                 deviceSerialOperations.enqueueCommand(priceCachedEventCountRequest);
             }
             else {
@@ -219,7 +216,7 @@ namespace VelvoBex {
         }
 
         // Display the number of cached Price Events
-        private void refreshPriceCachedEventCount(PRIROLORPriceCachedEventCountResponse pcecr) {
+        private void refreshPriceCachedEventCount(RSEPriceCachedEventCountResponse pcecr) {
             priceCachedEventCount.Text = pcecr.EventCount.ToString();
         }
 
@@ -235,7 +232,7 @@ namespace VelvoBex {
                 // turns it back on.
                 clearPriceCachedEventEntries.Enabled = false;
                 int eventCount = (int)priceRetrieveCount.Value;
-                PRIROLORPriceCachedEventRequest priceRequest = new PRIROLORPriceCachedEventRequest();
+                RSEPriceCachedEventRequest priceRequest = new RSEPriceCachedEventRequest();
                 // The spinner value is cast to byte, so only its low 8 bits are sent. For example,
                 // 256 would go out as 0.
                 priceRequest.EventCount = (byte)eventCount;
@@ -248,12 +245,12 @@ namespace VelvoBex {
         }
 
         // Display received Price attributes
-        private void refreshPriceAttributes(PRIROLORPriceAttributeResponse par) {
+        private void refreshPriceAttributes(RSEPriceAttributeResponse par) {
             priceIncRandMin.Value = par.IncreaseRandomizeTime;
             priceDecRandMin.Value = par.DecreaseRandomizeTime;
             // The commodity number is mapped to its display string, because the combo box holds
             // strings.
-            commodityType.SelectedItem = PRIROLOREnumerations.SmartEnergy.mapPriceAttributeCommodityToString(par.CommodityType);
+            commodityType.SelectedItem = RSEEnumerations.SmartEnergy.mapPriceAttributeCommodityToString(par.CommodityType);
             // Ticking all three boxes after a read means the next write sends every field that was
             // just read back.
             enablePriceIncRandMin.Checked = true;
@@ -417,7 +414,7 @@ namespace VelvoBex {
         }
 
         // Append a new Price Cached Event to the DataGridView
-        void appendToPriceCachedEventList(PRIROLORPriceCachedEventResponse pcer) {
+        void appendToPriceCachedEventList(RSEPriceCachedEventResponse pcer) {
             // Enables clearing once there is at least one cached row to clear.
             clearPriceCachedEventEntries.Enabled = true;
             priceCachedEventList.Add(pcer);
@@ -475,7 +472,7 @@ namespace VelvoBex {
         // Send an empty PriceAttributeRequest
         private void priceAttributeRequest_Click(object sender, EventArgs e) {
             if (portOpen) {
-                PRIROLORPriceAttributeRequest priceAttributeRequest = new PRIROLORPriceAttributeRequest();
+                RSEPriceAttributeRequest priceAttributeRequest = new RSEPriceAttributeRequest();
                 deviceSerialOperations.enqueueCommand(priceAttributeRequest);
             }
             else {
@@ -508,10 +505,10 @@ namespace VelvoBex {
                 if (enableCommodityType.Checked) {
                     writeControl |= (1 << 2);
                     // The combo text is mapped back to the number used on the wire.
-                    priceCommodityType = PRIROLOREnumerations.SmartEnergy.mapPriceAttributeCommodityToInt(commodityType.Text);
+                    priceCommodityType = RSEEnumerations.SmartEnergy.mapPriceAttributeCommodityToInt(commodityType.Text);
                 }
                 // Build the PRIROLOR command
-                PRIROLORPriceAttributeWrite priceAttributeWrite = new PRIROLORPriceAttributeWrite();
+                RSEPriceAttributeWrite priceAttributeWrite = new RSEPriceAttributeWrite();
                 // Each value is cast to byte, so only the low 8 bits are sent. For example, 300
                 // would go out as 44 (0x12C keeps 0x2C).
                 priceAttributeWrite.WriteControl = (byte)writeControl;
@@ -620,7 +617,7 @@ namespace VelvoBex {
                         attributeIdList.Add(new AttributeId((short)attribute5.Id));
                     }
 
-                    PRIROLORAttributeRequest attributeRequest = new PRIROLORAttributeRequest();
+                    RSEAttributeRequest attributeRequest = new RSEAttributeRequest();
                     // Requests always target the meter cluster with cluster type 0.
                     // appendToMeteringAttributeResponseList matches replies on cluster type 0 as
                     // well.
@@ -695,7 +692,7 @@ namespace VelvoBex {
         }
 
         // Append a new Metering Attribute Response to the display
-        public void appendToMeteringAttributeResponseList(PRIROLORAttributeResponse ar) {
+        public void appendToMeteringAttributeResponseList(RSEAttributeResponse ar) {
             // Append this attribute if it matches the selected node, MAC, endpoint
             // on the attribute table
             if (!(null == discoveredMeterEntries.CurrentRow)) {

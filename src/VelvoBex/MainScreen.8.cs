@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 
 using Zigbee;
-using Zigbee.RSEEnumerations;
+using static Zigbee.RSEEnumerations;
 using DorvoNex;
 using DorvoNex.Devices.ZigbeeNetwork;
 using DorvoNex.Devices.ZCLGeneral;

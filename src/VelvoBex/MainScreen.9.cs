@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using DorvoNex;
 using DorvoNex.Devices;
 using Zigbee;
-using Zigbee.RSEEnumerations;
+using static Zigbee.RSEEnumerations;
 using DorvoNex.Devices.ZCLGeneral;
 using DorvoNex.Devices.SmartEnergy;
 using VelvoBex.Data.ListItems;

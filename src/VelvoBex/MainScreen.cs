@@ -5,37 +5,17 @@ using System.IO.Ports;
 using System.Net.Mail;
 using System.Threading;
 using System.Windows.Forms;
-using VelvoBex.Communications.Processing.APS;
-using VelvoBex.Communications.Processing.DeviceManager;
-using VelvoBex.Communications.Processing.HomeAutomation;
-using VelvoBex.Communications.Processing.Network;
-using VelvoBex.Communications.Processing.SmartEnergy;
-using VelvoBex.Communications.Processing.Utility;
 using VelvoBex.Communications.Serial;
 using VelvoBex.Data;
 using VelvoBex.Data.ListItems;
-using VelvoBex.Data.OtaBootloader;
 using VelvoBex.Properties;
-using VelvoBex.RSED;
-using VelvoBex.RSED.Dalrotor;
-using VelvoBex.RSED.Thermostat;
 
 using TextBox=System.Windows.Forms.TextBox;
 using Timer=System.Windows.Forms.Timer;
-using VelvoBex.Communications.Common.ESP;
-using VelvoBex.Communications.Processing;
-using VelvoBex.Communications.Processing.ESP;
 using DorvoNex;
-using DorvoNex.Delivery;
 using DorvoNex.Devices;
-using DorvoNex.Devices.Aps;
-using DorvoNex.Devices.DeviceManager;
-using DorvoNex.Devices.HomeAutomation;
-using DorvoNex.Devices.Dalrotor;
-using DorvoNex.Devices.Network;
 using DorvoNex.Devices.SmartEnergy;
 using DorvoNex.Devices.Utility;
-using DorvoNex.Thermostat;
 
 namespace VelvoBex
 {
@@ -325,10 +305,9 @@ namespace VelvoBex
         #region Receive Flags
 
         /// <summary>
-        /// This is a parameterless callback that a site survey widget registers in order to be
-        /// notified of received commands. The field is null when no widget is listening.
+        /// This is the callback that a site survey widget registers in order to be notified of
+        /// received commands. The field is null when no widget is listening.
         /// </summary>
-        private delegate void receiveRSECommand();
         private MainScreen.receiveRSECommand siteSurveyWidgetReceiveRSECommand;
  
         #endregion Receive Flags

@@ -8,14 +8,10 @@ using DorvoNex.Devices.ZigbeeNetwork;
 using DorvoNex;
 using VelvoBex.Data;
 using DorvoNex.Devices.SmartEnergy;
-using DorvoNex.Devices.Security;
 using Zigbee;
-using DorvoNex.Devices.HA;
 using DorvoNex.Devices.Utility;
-using DorvoNex.Devices.Logging;
 using DorvoNex.Devices.ZigBeeAPS;
 using System.Threading;
-using VelvoBex.QuickDemo.Components;
 
 namespace VelvoBex
 {

@@ -17,7 +17,7 @@ namespace VelvoBex.Data
             events = new BindingList<DeviceAnnouncementListItem>();
         }
 
-        public void Add(PRIROLORDeviceAnnouncement e)
+        public void Add(RSEDeviceAnnouncement e)
         {
             this.Add(new DeviceAnnouncementListItem(e));
         }

@@ -1,6 +1,6 @@
 using DorvoNex.Devices.ZCLGeneral;
 using Zigbee;
-using Zigbee.RSEEnumerations;
+using static Zigbee.RSEEnumerations;
 
 namespace VelvoBex.Data
 {

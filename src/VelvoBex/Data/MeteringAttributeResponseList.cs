@@ -18,7 +18,7 @@ namespace VelvoBex.Data
         /// Each response is wrapped in its own item, so two adds of the same response give two
         /// rows.
         /// </summary>
-        public void Add(PRIROLORAttributeResponse e)
+        public void Add(RSEAttributeResponse e)
         {
             Add(new MeteringAttributeResponseListItem(e));
         }

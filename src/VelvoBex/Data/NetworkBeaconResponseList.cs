@@ -19,7 +19,7 @@ namespace VelvoBex.Data
 
         }//end constructor
 
-        public void Add(DorvoNex.Devices.Diagnostic.PRIROLORNetworkScanBeaconResponse e)
+        public void Add(DorvoNex.Devices.Diagnostic.RSENetworkScanBeaconResponse e)
         {
             Add(new NetworkBeaconResponseListItem(e));
         }//end add 

@@ -6,7 +6,7 @@ using System.Windows.Forms.Design;
 using DorvoNex.Devices.Utility;
 using DorvoNex.Devices.ZigbeeNetwork;
 using Zigbee;
-using Zigbee.RSEEnumerations;
+using static Zigbee.RSEEnumerations;
 
 namespace VelvoBex.Data
 {

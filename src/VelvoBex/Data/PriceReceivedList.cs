@@ -14,7 +14,7 @@ namespace VelvoBex.Data
         {
             events = new BindingList<PriceReceivedListItem>();
         }
-        public void Add(PRIROLORPriceEventReceived e)
+        public void Add(RSEPriceEventReceived e)
         {
             Add(new PriceReceivedListItem(e));
         }

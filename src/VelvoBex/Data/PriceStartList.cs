@@ -17,7 +17,7 @@ namespace VelvoBex.Data
             events = new BindingList<PriceStartListItem>();
         }
 
-        public void Add(PRIROLORPriceEventStart e)
+        public void Add(RSEPriceEventStart e)
         {
             this.Add(new PriceStartListItem(e));
         }

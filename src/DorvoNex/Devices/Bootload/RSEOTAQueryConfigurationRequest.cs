@@ -6,7 +6,7 @@ namespace DorvoNex.Devices.Bootload
     /// <summary>
     /// Query with no payload; the header alone carries the request.
     /// </summary>
-    public class RSEOTAQueryConfigurationRequest : AbstractPRIROLORCommand
+    public class RSEOTAQueryConfigurationRequest : AbstractRSECommand
     {
         /// <summary>
         /// Zero length, so any buffer passes the size check and nothing is read or written.

@@ -7,7 +7,7 @@ namespace DorvoNex.Devices.Bootload
     /// Upgrade query configuration frame of 14 little-endian bytes: a 2-byte discovery retry rate
     /// followed by three 4-byte values.
     /// </summary>
-    public class RSEOTAQueryConfigurationWrite : AbstractPRIROLORCommand
+    public class RSEOTAQueryConfigurationWrite : AbstractRSECommand
     {
         private static int PAYLOAD_LENGTH = 14;        
 

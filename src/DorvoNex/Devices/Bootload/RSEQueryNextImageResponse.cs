@@ -1,5 +1,4 @@
 using DorvoNex;
-using DorvoNex.Esi.Frame;
 using Zigbee;
 
 namespace DorvoNex.Devices.Bootload

@@ -1,6 +1,6 @@
 namespace DorvoNex.Devices.SmartEnergy
 {
-    public class RSEDRLCAttributeRequest : AbstractPRIROLORCommand
+    public class RSEDRLCAttributeRequest : AbstractRSECommand
     {
         /// <summary>
         /// This command carries no payload fields, so the length checks below never return early.

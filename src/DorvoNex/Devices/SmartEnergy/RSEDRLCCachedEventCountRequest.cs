@@ -5,7 +5,7 @@ namespace DorvoNex.Devices.SmartEnergy
     /// <summary>
     /// Request with no payload; both overrides do nothing.
     /// </summary>
-    public class RSEDRLCCachedEventCountRequest : AbstractPRIROLORCommand
+    public class RSEDRLCCachedEventCountRequest : AbstractRSECommand
     {
         private static int PAYLOAD_LENGTH = 0;
 

@@ -1,4 +1,3 @@
-using DorvoNex.Common;
 using DorvoNex.Devices;
 using DorvoNex.Esi;
 using System;

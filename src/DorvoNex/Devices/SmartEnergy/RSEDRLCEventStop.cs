@@ -6,7 +6,7 @@ namespace DorvoNex.Devices.SmartEnergy
     /// Stop frame under header bytes 0xFE, 0x03, 0x01 with a 9-byte little-endian payload: event id
     /// (4), device class (2), enrolment group, stop reason and cancel control (1 each).
     /// </summary>
-    public class RSEDRLCEventStop : AbstractPRIROLORCommand
+    public class RSEDRLCEventStop : AbstractRSECommand
     {
         private static int PAYLOAD_LENGTH = 9;
         public RSEDRLCEventStop() : base(0xFE, 0x03, 0x01, PAYLOAD_LENGTH) { }

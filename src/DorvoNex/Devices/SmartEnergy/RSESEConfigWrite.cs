@@ -6,7 +6,7 @@ namespace DorvoNex.Devices.SmartEnergy{
 	/// Configuration write command: a two-byte payload holding one 16-bit value, least significant
 	/// byte first.
 	/// </summary>
-	public class RSESEConfigWrite : AbstractPRIROLORCommand{
+	public class RSESEConfigWrite : AbstractRSECommand{
 		
 		private static int PAYLOAD_LENGTH=2;
 

@@ -4,7 +4,7 @@ namespace DorvoNex.Esi.SmartEnergy
     /// <summary>
     /// One-byte command whose only field is the cancel control byte.
     /// </summary>
-    public class RSEDRLCEventCancelAll : AbstractPRIROLORCommand
+    public class RSEDRLCEventCancelAll : AbstractRSECommand
     {
         private static int PAYLOAD_LENGTH = 1;
         private byte cancelControl;

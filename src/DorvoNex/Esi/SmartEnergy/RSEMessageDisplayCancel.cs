@@ -1,4 +1,3 @@
-using DorvoNex.Common;
 using DorvoNex.Devices.SmartEnergy;
 
 namespace DorvoNex.Esi.SmartEnergy

@@ -1,4 +1,3 @@
-using DorvoNex.Common;
 using DorvoNex.Esi;
 namespace DorvoNex.Esi.ZCLHVAC
 {

@@ -2,7 +2,7 @@ using System;
 
 namespace DorvoNex.Esi.ZigBeeNetwork
 {
-    public class RSEESIInformationResponse : AbstractPRIROLORCommand
+    public class RSEESIInformationResponse : AbstractRSECommand
     {
         /// <summary>
         /// The field sizes add up to 58 bytes. The last four single bytes are channel, radio power,

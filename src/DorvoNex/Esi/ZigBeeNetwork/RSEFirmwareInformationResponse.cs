@@ -1,4 +1,3 @@
-using DorvoNex.Common;
 
 namespace DorvoNex.Esi.ZigBeeNetwork
 {

@@ -1,6 +1,5 @@
 using Zigbee;
 
-using DorvoNex.Common;
 
 namespace DorvoNex.Esi.ZigBeeNetwork
 {

@@ -19,8 +19,8 @@ namespace VelvoBex.Communications.Serial
         /// The size argument sets how many bytes of the buffer are sent.
         /// </summary>
         void sendBytes(byte[] bytes, int size);
-        void enqueueCommand(PRIROLORCommand command);
-        void enqueueCommand(ICollection<PRIROLORCommand> commands);
+        void enqueueCommand(RSECommand command);
+        void enqueueCommand(ICollection<RSECommand> commands);
         void enqueueBytes(byte[] data);
         void receive(object sender, SerialDataReceivedEventArgs e);
         int ReadByte();

@@ -20,7 +20,7 @@ namespace VelvoBex.Data.ListItems {
 		private List<ClusterId> clientClusters;
 		private DateTime dateTime;
 
-		public DeviceDescriptorResponseListItem(PRIROLORDeviceDescriptorResponse ddr) {
+		public DeviceDescriptorResponseListItem(RSEDeviceDescriptorResponse ddr) {
 			//Payload
 			this.NodeId = ddr.NodeId;
 			this.Eui64 = ddr.Eui64;

@@ -14,7 +14,7 @@ namespace VelvoBex.Data.ListItems
         private int clusterType;
         private DateTime dateTime;
 
-        public DeviceDiscoveryNegativeResponseListItem(PRIROLORDeviceDiscoveryNegativeResponse ddr)
+        public DeviceDiscoveryNegativeResponseListItem(RSEDeviceDiscoveryNegativeResponse ddr)
         {
             this.ClusterId = ddr.ClusterId;
             this.ClusterType = ddr.ClusterType;

@@ -18,7 +18,7 @@ namespace VelvoBex.Data.ListItems
         private byte endpoint;
         private DateTime dateTime;
 
-        public DeviceDiscoveryResponseListItem(PRIROLORDeviceDiscoveryResponse ddr)
+        public DeviceDiscoveryResponseListItem(RSEDeviceDiscoveryResponse ddr)
         {
             this.ClusterId = ddr.ClusterId;
             this.ClusterType = ddr.ClusterType;

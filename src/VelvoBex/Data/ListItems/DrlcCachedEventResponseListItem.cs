@@ -152,7 +152,7 @@ namespace VelvoBex.Data.ListItems
         {
             get
             {
-                return Zigbee.PRIROLOREnumerations.SmartEnergy.mapDRLCEventControlToString(this.EventControl);
+                return Zigbee.RSEEnumerations.SmartEnergy.mapDRLCEventControlToString(this.EventControl);
             }
         }
         /// <summary>
@@ -162,7 +162,7 @@ namespace VelvoBex.Data.ListItems
         {
             get
             {
-                return Zigbee.PRIROLOREnumerations.SmartEnergy.mapDRLCCachedEventEventStateToString(this.EventState);
+                return Zigbee.RSEEnumerations.SmartEnergy.mapDRLCCachedEventEventStateToString(this.EventState);
             }
         }
 

@@ -1,4 +1,4 @@
-using Zigbee.RSEEnumerations;
+using static Zigbee.RSEEnumerations;
 
 namespace VelvoBex.Data.ListItems
 {

@@ -12,7 +12,7 @@ namespace VelvoBex.Data.ListItems
         private UInt16 identifyTime;
         private DateTime dateTime;
 
-        public IdentifyListItem(PRIROLORIdentify i)
+        public IdentifyListItem(RSEIdentify i)
         {
             this.IdentifyTime = i.IdentifyTime;
             // Time the item was created, used as the moment the request was seen.

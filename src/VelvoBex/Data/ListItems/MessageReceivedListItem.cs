@@ -21,7 +21,7 @@ namespace VelvoBex.Data.ListItems
         ClusterId clusterId;
         byte[] messagePayload;
 
-        public MessageReceivedListItem(PRIROLORMessageReceived mr)
+        public MessageReceivedListItem(RSEMessageReceived mr)
         {
             this.MessageType = mr.MessageType;
             this.NodeId = mr.NodeId;

@@ -1,5 +1,5 @@
 using System;
-using Zigbee.PRIROLOREnumerations;
+using static Zigbee.RSEEnumerations;
 using DorvoNex.Devices.SmartEnergy;
 
 namespace VelvoBex.Data.ListItems
@@ -14,7 +14,7 @@ namespace VelvoBex.Data.ListItems
         private Byte messageControl;
         private DateTime dateTime;
 
-        public MessageStopListItem(PRIROLORMessageDisplayStop mds)
+        public MessageStopListItem(RSEMessageDisplayStop mds)
         {
             this.MessageId = mds.MessageId;
             this.MessageControl = mds.MessageControl;

@@ -1,5 +1,5 @@
 using System;
-using Zigbee.PRIROLOREnumerations;
+using static Zigbee.RSEEnumerations;
 using DorvoNex.Devices.SmartEnergy;
 
 namespace VelvoBex.Data.ListItems
@@ -34,7 +34,7 @@ namespace VelvoBex.Data.ListItems
         /// <summary>
         /// Copies every field once; private setters keep the item unchanged afterwards.
         /// </summary>
-        public PriceCachedEventResponseListItem(PRIROLORPriceCachedEventResponse pcer)
+        public PriceCachedEventResponseListItem(RSEPriceCachedEventResponse pcer)
         {
             this.ProviderId = pcer.ProviderId;
             this.IssuerEventId = pcer.IssuerEventId;
