@@ -919,11 +919,11 @@ public class RSESerialParser
                             cc = new RSECommandControl();
                         }
                     }
-                }
-                else if (cc.index > 2)
-                {
-                    // checksum error - just drop it and keep going
-                    cc = new RSECommandControl();
+                    else
+                    {
+                        // checksum error - just drop it and keep going
+                        cc = new RSECommandControl();
+                    }
                 }
             }
         }

@@ -164,6 +164,18 @@ namespace VelvoBex
 		}
 
 		/// <summary>
+		/// Item indexes of the Transmit Type combobox (Transmit, Transmit Broadcast, Transmit
+		/// Automatic), and the transmission type byte of a unicast frame addressed by EUI64.
+		/// </summary>
+		private static class TxType
+		{
+			public const int Transmit = 0;
+			public const int TransmitBroadcast = 1;
+			public const int TransmitAutomatic = 2;
+			public const byte Unicast = (byte)DorvoNex.Fields.MessageTransmitType.TransmitByEui;
+		}
+
+		/// <summary>
 		/// Changes the transmit type of the message that will be sent out when the user
 		/// hits the transmit button. Alters sections of the GUI based on the transmit
 		/// type chosen.
@@ -851,7 +863,7 @@ namespace VelvoBex
             networkDiscoverRequestButton.Enabled = true;
 
             byte status = nsc.Status;
-            if (status == (int)DorvoNex.Fields.NetworkScanCompleteStatus.ModuleBusy)
+            if (status == (int)RSEEnumerations.Diagnostic.NetworkScanCompleteStatus.BUSY)
             {
                 MessageBox.Show(DIAGNOSTIC_SCAN_MODULE_BUSY, DIAGNOSTIC_SCAN_MODULE_BUSY_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

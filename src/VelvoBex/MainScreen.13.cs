@@ -277,7 +277,7 @@ namespace VelvoBex
                 // Commands that go to another device over the network are refused while the module
                 // has not joined one. Module-local actions further down only require the port to
                 // be open.
-                if ((uint)Utility.NetworkStates.NotJoined == NetworkStatus.Status)
+                if ((uint)RSEEnumerations.NetworkStatus.NETWORK_DOWN == NetworkStatus.Status)
                 {
                     updateLogBox(INVALID_WHEN_NOT_JOINED);
                     MessageBox.Show(INVALID_WHEN_NOT_JOINED,
@@ -304,7 +304,7 @@ namespace VelvoBex
         {
             if (portOpen)
             {
-                if ((uint)Utility.NetworkStates.NotJoined == NetworkStatus.Status)
+                if ((uint)RSEEnumerations.NetworkStatus.NETWORK_DOWN == NetworkStatus.Status)
                 {
                     updateLogBox(INVALID_WHEN_NOT_JOINED);
                     MessageBox.Show(INVALID_WHEN_NOT_JOINED,
@@ -348,7 +348,7 @@ namespace VelvoBex
         {
             if (portOpen)
             {
-                if ((uint)Utility.NetworkStates.NotJoined == NetworkStatus.Status)
+                if ((uint)RSEEnumerations.NetworkStatus.NETWORK_DOWN == NetworkStatus.Status)
                 {
                     updateLogBox(INVALID_WHEN_NOT_JOINED);
                     MessageBox.Show(INVALID_WHEN_NOT_JOINED,
@@ -418,7 +418,7 @@ namespace VelvoBex
         {
             if (portOpen)
             {
-                if ((uint)Utility.NetworkStates.NotJoined == NetworkStatus.Status)
+                if ((uint)RSEEnumerations.NetworkStatus.NETWORK_DOWN == NetworkStatus.Status)
                 {
                     updateLogBox(INVALID_WHEN_NOT_JOINED);
                     MessageBox.Show(INVALID_WHEN_NOT_JOINED,
@@ -447,7 +447,7 @@ namespace VelvoBex
         {
             if (portOpen)
             {
-                if ((uint)Utility.NetworkStates.NotJoined == NetworkStatus.Status)
+                if ((uint)RSEEnumerations.NetworkStatus.NETWORK_DOWN == NetworkStatus.Status)
                 {
                     updateLogBox(INVALID_WHEN_NOT_JOINED);
                     MessageBox.Show(INVALID_WHEN_NOT_JOINED,
@@ -474,7 +474,7 @@ namespace VelvoBex
         {
             if (portOpen)
             {
-                if ((uint)Utility.NetworkStates.NotJoined == NetworkStatus.Status)
+                if ((uint)RSEEnumerations.NetworkStatus.NETWORK_DOWN == NetworkStatus.Status)
                 {
                     updateLogBox(INVALID_WHEN_NOT_JOINED);
                     MessageBox.Show(INVALID_WHEN_NOT_JOINED,
@@ -501,7 +501,7 @@ namespace VelvoBex
         {
             if (portOpen)
             {
-                if ((uint)Utility.NetworkStates.NotJoined == NetworkStatus.Status)
+                if ((uint)RSEEnumerations.NetworkStatus.NETWORK_DOWN == NetworkStatus.Status)
                 {
                     updateLogBox(INVALID_WHEN_NOT_JOINED);
                     MessageBox.Show(INVALID_WHEN_NOT_JOINED,

@@ -200,7 +200,7 @@ namespace VelvoBex
             {
                 // The developer tab is shown only when preferences enable it. Multi-select on the
                 // data grids goes with developer mode.
-                mainTabControl.TabPages.RemoveByKey("weltatroDeveloper");
+                mainTabControl.TabPages.RemoveByKey("mmbDeveloper");
             }
             else
             {
@@ -386,7 +386,7 @@ namespace VelvoBex
                 }
 
                 //WELTATRO Dev Tab - disabled in demo mode
-                foreach (Control c in this.weltatroDeveloper.Controls)
+                foreach (Control c in this.mmbDeveloper.Controls)
                 {
                     c.Enabled = false;
                 }

@@ -188,7 +188,7 @@ namespace VelvoBex
                     if (deviceAttributeResponse.NodeId.equalTo(0) &&
                         deviceAttributeResponse.Endpoint == 11 &&
                         deviceAttributeResponse.ZCLStatus == DorvoNex.Devices.ZCLGeneral.RSEDeviceZCLStatusTypes.RSEZCLSuccess &&
-                        deviceAttributeResponse.ClusterType == DorvoNex.Devices.ZCLGeneral.RSEDeviceClusterTypes.RSEClusterServer)
+                        deviceAttributeResponse.ClusterType == Zigbee.RSEEnumerations.Cluster.Type.SERVER)
                     {
                         /* This is a system created command, no need to display */
                     }
@@ -270,6 +270,7 @@ namespace VelvoBex
                 detectedRseEsi((DorvoNex.Esi.ZigBeeNetwork.RSEFirmwareInformationResponse)command);
             }
         }
+        private Boolean bc;
         public Boolean ApplicationUploadQueueEnable
         {
             get { return bc; }
@@ -898,11 +899,11 @@ namespace VelvoBex
         void refreshError(DorvoNex.Devices.Utility.RSEError e)
         {
             appendToNetworkEventList(new VelvoBex.Data.NetworkEvent(e));
-            // A leave request that fails because there is no network, with the form-network
-            // subtype, triggers a new module information request, which runs the firmware check
-            // and feature setup again.
-            if (((int)DorvoNex.Devices.Utility.RSEDeviceZigBeeErrorCondition.RSEZBErrorLeaveNoNetwork == e.ErrorCondition) &&
-                ((int)DorvoNex.Devices.Utility.RSEDeviceZigBeeErrorSubType.RSEZBErrorLeaveNoNetworkFormNetwork == e.SubError))
+            // A call the module rejects because the network is down, such as a leave request
+            // with no network, triggers a new module information request, which runs the firmware
+            // check and feature setup again.
+            if (((int)Zigbee.RSEEnumerations.Error.InvalidCall.INVALID_CALL_ERROR == e.ErrorCondition) &&
+                ((int)Zigbee.RSEEnumerations.Error.InvalidCall.InvalidCallSub.INVALID_WHEN_NETWORK_DOWN == e.SubError))
             {
                 deviceSerialOperations.enqueueCommand(new DorvoNex.Devices.Utility.RSEModuleInformationRequest());
             }

@@ -633,28 +633,29 @@ namespace VelvoBex
             // Every state in which the module is on a network, or moving toward or away from one,
             // allows Leave but not Scan and Join. Status values not listed here leave the buttons
             // unchanged.
-            if (((int)Zigbee.NetworkStatus.ConstantValue.NOT_CONFIGURED == status) ||
-                ((int)Zigbee.NetworkStatus.ConstantValue.ASSOCIATING == status) ||
-                ((int)Zigbee.NetworkStatus.ConstantValue.REJOINING == status) ||
-                ((int)Zigbee.NetworkStatus.ConstantValue.CHANGING_CHANNEL == status) ||
-                ((int)Zigbee.NetworkStatus.ConstantValue.LEAVING == status) ||
-                ((int)Zigbee.NetworkStatus.ConstantValue.JOINED == status))
+            if (((int)Zigbee.RSEEnumerations.NetworkStatus.SCANNING == status) ||
+                ((int)Zigbee.RSEEnumerations.NetworkStatus.SECURE_REJOIN == status) ||
+                ((int)Zigbee.RSEEnumerations.NetworkStatus.TRUST_CENTER_REJOIN == status) ||
+                ((int)Zigbee.RSEEnumerations.NetworkStatus.SERVICE_DISCOVERY_AND_BINDING == status) ||
+                ((int)Zigbee.RSEEnumerations.NetworkStatus.KEY_ESTABLISHMENT == status) ||
+                ((int)Zigbee.RSEEnumerations.NetworkStatus.JOINED == status))
             {
                 scanJoin.Enabled = false;
                 leaveNetwork.Enabled = true;
                 qdScanJoin.Enabled = false;
                 qdLeaveNetwork.Enabled = true;
             }
-            else if ((int)Zigbee.NetworkStatus.ConstantValue.LEFT == status)
+            else if ((int)Zigbee.RSEEnumerations.NetworkStatus.NETWORK_DOWN == status)
             {
                 scanJoin.Enabled = true;
                 leaveNetwork.Enabled = false;
                 qdScanJoin.Enabled = true;
                 qdLeaveNetwork.Enabled = false;
             }
-            else if ((int)Zigbee.NetworkStatus.ConstantValue.COLLISION_LEAVING == status)
+            else if ((int)Zigbee.RSEEnumerations.NetworkStatus.WAIT_BETWEEN_SCANS == status)
             {
-                // After a collision leave, both actions stay available.
+                // Between automatic scans the module is on no network, so both actions stay
+                // available.
                 scanJoin.Enabled = true;
                 leaveNetwork.Enabled = true;
                 qdScanJoin.Enabled = true;
@@ -866,7 +867,7 @@ namespace VelvoBex
 
                 // The buttons are switched to the associating state before the modal dialog opens.
                 // ShowDialog blocks here until the status dialog closes.
-                enableScanJoinNetwork((int)Zigbee.NetworkStatus.ConstantValue.ASSOCIATING);
+                enableScanJoinNetwork((int)Zigbee.RSEEnumerations.NetworkStatus.SCANNING);
                 sjn.setJoinNetworkMode(true);
                 sjn.start();
                 setScanJoinNetworkOpen(true);
@@ -884,9 +885,9 @@ namespace VelvoBex
         {
             if (portOpen)
             {
-                // In the collision-leaving state the warning is skipped, and the leave is sent
-                // without asking the user.
-                if (!((int)Zigbee.NetworkStatus.ConstantValue.COLLISION_LEAVING == NetworkStatus.Status))
+                // Between automatic scans the module is on no network, so the warning is skipped
+                // and the leave is sent without asking the user.
+                if (!((int)Zigbee.RSEEnumerations.NetworkStatus.WAIT_BETWEEN_SCANS == NetworkStatus.Status))
                 {
                     DialogResult result;
 
@@ -909,7 +910,7 @@ namespace VelvoBex
 
                 // The buttons are set to the left state as soon as the frame is queued, before the
                 // module reports back.
-                enableScanJoinNetwork((int)Zigbee.NetworkStatus.ConstantValue.LEFT);
+                enableScanJoinNetwork((int)Zigbee.RSEEnumerations.NetworkStatus.NETWORK_DOWN);
                 sjn.setJoinNetworkMode(false);
                 sjn.start();
                 setScanJoinNetworkOpen(true);

@@ -379,7 +379,7 @@ namespace VelvoBex
                     erpt = new RSEDRLCEventReport();
                     erpt.IssuerEventId = issuerEventId;
                     //The event is being opted out of
-                    erpt.EventStatus = EventStatus.OPT_OUT;
+                    erpt.EventStatus = Zigbee.RSEEnumerations.Drlc.DRLC_REPORT_OPT_OUT;
                     // The report is only queued here and is sent later by the serial operations.
                     // The button text, row colour and stored flag change at once, without waiting
                     // for any reply from the device.
@@ -401,8 +401,8 @@ namespace VelvoBex
                     erpt.IssuerEventId = issuerEventId;
                     //There were no other validation errors, the event overrride is being opted back into,
                     //and the event can take place when it is time
-                    erpt.EventStatus = EventStatus.PROCEED;
-                    // PROCEED is sent with the same issuer event id as the earlier opt-out, so the
+                    erpt.EventStatus = Zigbee.RSEEnumerations.Drlc.DRLC_REPORT_OPT_IN;
+                    // The opt-in is sent with the same issuer event id as the earlier opt-out, so the
                     // device can match the two reports to one event.
                     deviceSerialOperations.enqueueCommand(erpt);
 

@@ -228,7 +228,7 @@ namespace VelvoBex
                 {
                     if (ar.AttributeId.equalTo(METER_FORMATTING_DEVICE_TYPE_ATTRIBUTE_ID))
                     {
-                        if (ar.ZCLStatus == (int)Defines.ZCL_STATUS_SUCCESS)
+                        if (ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                         {
                             mdtSupported.Checked = true;
                             smMeteringDeviceType.Text = getMeteringDeviceType(ZigBeeUtilities.byteArrayToInt(ar.Attributevalue)) +
@@ -242,7 +242,7 @@ namespace VelvoBex
                     }
                     if (ar.AttributeId.equalTo(METER_FORMATTING_UNIT_OF_MEASURE_ATTRIBUTE_ID))
                     {
-                        if (ar.ZCLStatus == (int)Defines.ZCL_STATUS_SUCCESS)
+                        if (ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                         {
                             uomSupported.Checked = true;
                             smUnitOfMeasure.Text = getUnitOfMeasure(ZigBeeUtilities.byteArrayToInt(ar.Attributevalue));
@@ -255,7 +255,7 @@ namespace VelvoBex
                     }
                     if (ar.AttributeId.equalTo(METER_FORMATTING_MULTIPLIER_ATTRIBUTE_ID))
                     {
-                        if (ar.ZCLStatus == (int)Defines.ZCL_STATUS_SUCCESS)
+                        if (ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                         {
                             multiSupported.Checked = true;
                             smMultiplier.Text = ZigBeeUtilities.byteArrayToMsbString(ar.Attributevalue);
@@ -268,7 +268,7 @@ namespace VelvoBex
                     }
                     if (ar.AttributeId.equalTo(METER_FORMATTING_DIVISOR_ATTRIBUTE_ID))
                     {
-                        if (ar.ZCLStatus == (int)Defines.ZCL_STATUS_SUCCESS)
+                        if (ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                         {
                             diviSupported.Checked = true;
                             smDivisor.Text = ZigBeeUtilities.byteArrayToMsbString(ar.Attributevalue);
@@ -281,7 +281,7 @@ namespace VelvoBex
                     }
                     if (ar.AttributeId.equalTo(METER_FORMATTING_SUMMATION_ATTRIBUTE_ID))
                     {
-                        if (ar.ZCLStatus == (int)Defines.ZCL_STATUS_SUCCESS)
+                        if (ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                         {
                             sumSupported.Checked = true;
                             int temp = ZigBeeUtilities.byteArrayToInt(ar.Attributevalue);
@@ -312,7 +312,7 @@ namespace VelvoBex
                     }
                     if (ar.AttributeId.equalTo(METER_FORMATTING_DEMAND_ATTRIBUTE_ID))
                     {
-                        if (ar.ZCLStatus == (int)Defines.ZCL_STATUS_SUCCESS)
+                        if (ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                         {
                             demSupported.Checked = true;
                             int temp = ZigBeeUtilities.byteArrayToInt(ar.Attributevalue);
@@ -337,7 +337,7 @@ namespace VelvoBex
                     }
                     if (ar.AttributeId.equalTo(METER_FORMATTING_HISTORICAL_CONSUMPTION_ATTRIBUTE_ID))
                     {
-                        if (ar.ZCLStatus == (int)Defines.ZCL_STATUS_SUCCESS)
+                        if (ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                         {
                             hisSupported.Checked = true;
                             int temp = ZigBeeUtilities.byteArrayToInt(ar.Attributevalue);
@@ -363,7 +363,7 @@ namespace VelvoBex
             }
             // A successful client-side read whose node is this radio's own node also feeds the
             // metering server panel. The same response can update both panels.
-            if (ar.NodeId.Equals(NetworkStatus.NodeId) && ar.ClusterType == 0 && ar.ZCLStatus == (int)Defines.ZCL_STATUS_SUCCESS)
+            if (ar.NodeId.Equals(NetworkStatus.NodeId) && ar.ClusterType == 0 && ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
             {
                 refreshMeteringServer(ar);
             }

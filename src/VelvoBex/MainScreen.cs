@@ -437,7 +437,7 @@ namespace VelvoBex
         private SaveFileDialog eventLogSaveFileDialog;
         private Timer consumptionTimer;
         private TabPage ota;
-        private TabPage weltatroDeveloper;
+        private TabPage mmbDeveloper;
         private GroupBox groupBox39;
         private Label qaPermitJoinTime;
         private Label label205;

@@ -457,6 +457,7 @@ namespace VelvoBex
         }
         #region Quick Demo
 
+        private Formatting bd;
         /// <summary>
         /// Null when no quick demo join is active; the IHD setters treat null as "N/A".
         /// </summary>

@@ -9,7 +9,7 @@ namespace Zigbee
 	/// </summary>
 	public class ClusterId
 	{
-		private const int CLUSTER_ID_LENGTH = 2;
+		public const int CLUSTER_ID_LENGTH = 2;
 		public const int CLUSTER_ID_STRING_LENGTH = 4;
 		private byte[] clusterId = new byte[CLUSTER_ID_LENGTH];
 

@@ -143,7 +143,7 @@ namespace Zigbee
     public class EUI64
     {
         //EUI-64 length in bytes
-        private const int EUI64_BYTE_LENGTH = 8;
+        public const int EUI64_BYTE_LENGTH = 8;
         //EUI-64 length as a string (hex representation of 8 byte EUI-64)
         private const int EUI64_STRING_LENGTH = 16;
 

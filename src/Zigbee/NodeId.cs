@@ -8,7 +8,7 @@ namespace Zigbee
     /// </summary>
     public class NodeId
     {
-        private const int    NODE_ID_BYTE_LENGTH = 2;
+        public const int     NODE_ID_BYTE_LENGTH = 2;
         private const int    NODE_ID_STRING_LENGTH = 4;
         private const string MODULE = "[NODE ID]: ";
 

@@ -677,6 +677,15 @@ namespace Zigbee
             }
         };
 
+        public class BoostModeStatus
+        {
+            /// <summary>
+            /// The boost mode byte of a network status response is 1 while the radio transmits in
+            /// boost mode.
+            /// </summary>
+            public const byte BOOST_TX_MODE__ON = 0x01;
+        };
+
         /// <summary>
         /// The code and text constants are private, so callers reach them only through the map
         /// methods, which return "N/A" for unknown input.

@@ -23,9 +23,30 @@ namespace VelvoBex.Data
             hIDs = null;
         }
 
+        /// <summary>
+        /// Fills the host IDs read by getHostID(int) and getLength(): one per adapter, in adapter
+        /// order, each the adapter's MAC address as two hex digits per byte (twelve for a six-byte
+        /// MAC; empty for an adapter without one).
+        /// </summary>
+        public void loadAllHostIDs()
+        {
+            hIDs = new string[nics.Length];
+
+            for (int i = 0; i < nics.Length; i++)
+            {
+                byte[] bytes = nics[i].GetPhysicalAddress().GetAddressBytes();
+
+                hIDs[i] = "";
+                for (int j = 0; j < bytes.Length; j++)
+                {
+                    hIDs[i] += bytes[j].ToString("X2");
+                }
+            }
+        }
+
         public string getHostID(int index)
         {
-            // hIDs is never filled here, so this throws unless it is set somewhere else.
+            // hIDs is filled by loadAllHostIDs, so this throws if that has not run.
             return hIDs[index];
         }
 

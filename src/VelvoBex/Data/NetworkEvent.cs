@@ -37,8 +37,9 @@ namespace VelvoBex.Data
         #region Constructors
 
         /// <summary>
-        /// Failed and left statuses carry no usable network details, so those fields are filled
-        /// with "N/A" and 0 instead of values from the response.
+        /// A network-down status (a failed join or a left network) carries no usable network
+        /// details, so those fields are filled with "N/A" and 0 instead of values from the
+        /// response.
         /// </summary>
         public NetworkEvent(RSENetworkStatusResponse nsr)
         {
@@ -47,7 +48,7 @@ namespace VelvoBex.Data
             Status = NetworkStatus.mapStatusToString(nsr.Status);
             SubError = "N/A";
 
-            if ((nsr.Status == (byte)NetworkStatus.NETWORK_STATUS__FAILED) || (nsr.Status == (byte)NetworkStatus.NETWORK_STATUS__LEFT))
+            if (nsr.Status == (byte)NetworkStatus.NETWORK_DOWN)
             {
                 NodeID = "N/A";
                 ShortPANID = "N/A";

@@ -20,12 +20,12 @@ namespace DorvoNex.Devices.Bootload
 		/// This builds an empty frame of PAYLOAD_LENGTH bytes for a request that buildPayload fills
 		/// in later.
 		/// </summary>
-		public RSEImageBlockRequest() : base((byte)RSECommandID.eDevice, (byte)RSECommunicationHandler.CommunicationType.eBootloadEsi, (byte)0x03, PAYLOAD_LENGTH) {}
+		public RSEImageBlockRequest() : base(DEVICES_START_OF_FRAME, Devices.Bootload.PRIMARY_HEADER, (byte)0x03, PAYLOAD_LENGTH) {}
 		/// <summary>
 		/// The received bytes are decoded at once, so the properties are valid as soon as the
 		/// constructor returns.
 		/// </summary>
-		public RSEImageBlockRequest(byte[] payload) : base((byte)RSECommandID.eDevice, (byte)RSECommunicationHandler.CommunicationType.eBootloadEsi, (byte)0x03, payload)
+		public RSEImageBlockRequest(byte[] payload) : base(DEVICES_START_OF_FRAME, Devices.Bootload.PRIMARY_HEADER, (byte)0x03, payload)
 		{
 			this.parse();
 		}

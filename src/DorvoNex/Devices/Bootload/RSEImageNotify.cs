@@ -16,16 +16,16 @@ namespace DorvoNex.Devices.Bootload
         // Constructors
         //////////////////////////////////////////////////
         public RSEImageNotify() :
-            base(((Byte)RSEDeviceConstants.DESTINATION_ID),
-                ((Byte)RSEDeviceConstants.BOOTLOAD),
-                ((Byte)CommandsTypes.Devices.Bootload.COMMAND.IMAGE_NOTIFY),
+            base(DEVICES_START_OF_FRAME,
+                Devices.Bootload.PRIMARY_HEADER,
+                Devices.Bootload.IMAGE_NOTIFY,
                 PAYLOAD_LENGTH)
         {}
         
         public RSEImageNotify(Byte[] payload) :
-            base(((Byte)RSEDeviceConstants.DESTINATION_ID),
-                ((Byte)RSEDeviceConstants.BOOTLOAD),
-                ((Byte)CommandsTypes.Devices.Bootload.COMMAND.IMAGE_NOTIFY),
+            base(DEVICES_START_OF_FRAME,
+                Devices.Bootload.PRIMARY_HEADER,
+                Devices.Bootload.IMAGE_NOTIFY,
                 payload)
 	    {
 	    	this.parse();	

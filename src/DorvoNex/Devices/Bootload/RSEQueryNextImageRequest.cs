@@ -16,16 +16,16 @@ namespace DorvoNex.Devices.Bootload
         // Constructors
         //////////////////////////////////////////////////
         public RSEQueryNextImageRequest() :
-            base(((Byte)RSEDeviceConstants.DESTINATION_ID),
-                ((Byte)RSEDeviceConstants.BOOTLOAD),
-                ((Byte)CommandsTypes.Devices.Bootload.COMMAND.QUERY_NEXT_IMAGE_REQUEST),
+            base(DEVICES_START_OF_FRAME,
+                Devices.Bootload.PRIMARY_HEADER,
+                Devices.Bootload.QUERY_NEXT_IMAGE_REQUEST,
                 PAYLOAD_LENGTH)
         {}
         
         public RSEQueryNextImageRequest(Byte[] payload) :
-            base(((Byte)RSEDeviceConstants.DESTINATION_ID),
-                ((Byte)RSEDeviceConstants.BOOTLOAD),
-                ((Byte)CommandsTypes.Devices.Bootload.COMMAND.QUERY_NEXT_IMAGE_REQUEST),
+            base(DEVICES_START_OF_FRAME,
+                Devices.Bootload.PRIMARY_HEADER,
+                Devices.Bootload.QUERY_NEXT_IMAGE_REQUEST,
                 payload)
 	    {
 	    	this.parse();	

@@ -19,12 +19,12 @@ namespace DorvoNex.Devices.Bootload
 		/// This builds an empty frame of PAYLOAD_LENGTH bytes; the fields are packed later by
 		/// buildPayload.
 		/// </summary>
-		public RSEQueryNextImageResponse() : base((byte)RSECommandID.eDevice, (byte)RSECommunicationHandler.CommunicationType.eBootloadEsi, (byte)0x02, PAYLOAD_LENGTH) {}
+		public RSEQueryNextImageResponse() : base(DEVICES_START_OF_FRAME, Devices.Bootload.PRIMARY_HEADER, (byte)0x02, PAYLOAD_LENGTH) {}
 		/// <summary>
 		/// Fields are filled straight from the received bytes, so a caller can read them right
 		/// after construction.
 		/// </summary>
-		public RSEQueryNextImageResponse(byte[] payload) : base((byte)RSECommandID.eDevice, (byte)RSECommunicationHandler.CommunicationType.eBootloadEsi, (byte)0x02, payload)
+		public RSEQueryNextImageResponse(byte[] payload) : base(DEVICES_START_OF_FRAME, Devices.Bootload.PRIMARY_HEADER, (byte)0x02, payload)
 		{
 			this.parse();
 		}

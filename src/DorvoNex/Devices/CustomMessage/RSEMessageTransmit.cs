@@ -29,7 +29,7 @@ namespace DorvoNex.Devices.CustomMessage
             : base(
                 254,
                 10,
-                (byte)RSECommunication.RSECommandIds.RSE_COMMAND_ID_MESSAGE_TRANSMIT_FRAME,
+                Devices.CustomMessage.MESSAGE_TRANSMIT,
                 RSEMessageTransmit.PAYLOAD_LENGTH)
         {
         }
@@ -42,7 +42,7 @@ namespace DorvoNex.Devices.CustomMessage
             : base(
                 254,
                 10,
-                (byte)RSECommunication.RSECommandIds.RSE_COMMAND_ID_MESSAGE_TRANSMIT_FRAME,
+                Devices.CustomMessage.MESSAGE_TRANSMIT,
                 payload)
         {
             parse();

@@ -16,14 +16,14 @@ namespace DorvoNex.Devices.SmartEnergy
         private byte stopRandomizeMinutes;
         private ushort deviceClass;
         public RSEDRLCAttributeWrite()
-            : base(Direction.Host, 0x03, 0x05, PAYLOAD_LENGTH)
+            : base(DEVICES_START_OF_FRAME, 0x03, 0x05, PAYLOAD_LENGTH)
         {
 
         }
 
 
         public RSEDRLCAttributeWrite(byte[] payload)
-            : base(Direction.Host, 0x03, 0x05, payload)
+            : base(DEVICES_START_OF_FRAME, 0x03, 0x05, payload)
         {
             parse();
         }

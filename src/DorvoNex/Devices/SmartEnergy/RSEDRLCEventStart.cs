@@ -30,11 +30,11 @@ namespace DorvoNex.Devices.SmartEnergy
         private byte dutyCycle;
         private byte eventControl;
 
-        public RSEDRLCEventStart() : base(Constants.OUTBOUND_ADDRESS, (byte)0x03, (byte)0x00, PAYLOAD_LENGTH) 
+        public RSEDRLCEventStart() : base(DEVICES_START_OF_FRAME, (byte)0x03, (byte)0x00, PAYLOAD_LENGTH) 
         {
         }
 
-        public RSEDRLCEventStart(byte[] payload) : base(Constants.OUTBOUND_ADDRESS, (byte)0x03, (byte)0x00, payload)
+        public RSEDRLCEventStart(byte[] payload) : base(DEVICES_START_OF_FRAME, (byte)0x03, (byte)0x00, payload)
         {
             parse();
         }

@@ -15,7 +15,7 @@ namespace DorvoNex.Devices.SmartEnergy
 
 
         public RSEMeteringServerFastPollModeRequest()
-            : base(Direction.Host, 0x03, 0x36, PAYLOAD_LENGTH)
+            : base(DEVICES_START_OF_FRAME, 0x03, 0x36, PAYLOAD_LENGTH)
         {
 
         }
@@ -26,7 +26,7 @@ namespace DorvoNex.Devices.SmartEnergy
         /// accessors reflect the payload once construction returns.
         /// </summary>
         public RSEMeteringServerFastPollModeRequest(byte[] payload)
-            : base(Direction.Host, 0x03, 0x36, payload)
+            : base(DEVICES_START_OF_FRAME, 0x03, 0x36, payload)
         {
             parse();
         }

@@ -25,16 +25,16 @@ namespace DorvoNex.Devices.SmartEnergy
         // Constructors
         //////////////////////////////////////////////////
         public RSEMeteringServerFastPollModeResponse() :
-            base(((Byte)RSEDeviceConstants.DESTINATION_ID),
-                ((Byte)RSEDeviceConstants.SMART_ENERGY),
-                ((Byte)CommandsTypes.Devices.SmartEnergy.COMMAND.METERING_SERVER_FAST_POLL_MODE_RESPONSE),
+            base(DEVICES_START_OF_FRAME,
+                Devices.SmartEnergy.PRIMARY_HEADER,
+                Devices.SmartEnergy.METERING_SERVER_FAST_POLL_MODE_RESPONSE,
                 PAYLOAD_LENGTH)
         {}
         
         public RSEMeteringServerFastPollModeResponse(Byte[] payload) :
-            base(((Byte)RSEDeviceConstants.DESTINATION_ID),
-                ((Byte)RSEDeviceConstants.SMART_ENERGY),
-                ((Byte)CommandsTypes.Devices.SmartEnergy.COMMAND.METERING_SERVER_FAST_POLL_MODE_RESPONSE),
+            base(DEVICES_START_OF_FRAME,
+                Devices.SmartEnergy.PRIMARY_HEADER,
+                Devices.SmartEnergy.METERING_SERVER_FAST_POLL_MODE_RESPONSE,
                 payload)
 	    {
 	    	this.parse();	

@@ -22,16 +22,16 @@ namespace DorvoNex.Devices.SmartEnergy
         // Constructors
         //////////////////////////////////////////////////
         public RSESEConfigReadResponse() :
-            base(((Byte)RSEDeviceConstants.DESTINATION_ID),
-                ((Byte)RSEDeviceConstants.SMART_ENERGY),
-                ((Byte)CommandsTypes.Devices.SmartEnergy.COMMAND.SE_CONFIG_READ_RESPONSE),
+            base(DEVICES_START_OF_FRAME,
+                Devices.SmartEnergy.PRIMARY_HEADER,
+                Devices.SmartEnergy.SE_CONFIG_READ_RESPONSE,
                 PAYLOAD_LENGTH)
         {}
         
         public RSESEConfigReadResponse(Byte[] payload) :
-            base(((Byte)RSEDeviceConstants.DESTINATION_ID),
-                ((Byte)RSEDeviceConstants.SMART_ENERGY),
-                ((Byte)CommandsTypes.Devices.SmartEnergy.COMMAND.SE_CONFIG_READ_RESPONSE),
+            base(DEVICES_START_OF_FRAME,
+                Devices.SmartEnergy.PRIMARY_HEADER,
+                Devices.SmartEnergy.SE_CONFIG_READ_RESPONSE,
                 payload)
 	    {
 	    	this.parse();	

@@ -16,16 +16,16 @@ namespace DorvoNex.Devices.Utility
         // Constructors
         //////////////////////////////////////////////////
         public RSEManufacturerIDRequest() :
-            base(((Byte)RSEDeviceConstants.DESTINATION_ID),
-                ((Byte)RSEDeviceConstants.UTILITY),
-                ((Byte)CommandsTypes.Devices.Utility.COMMAND.MANUFACTURER_ID_REQUEST),
+            base(DEVICES_START_OF_FRAME,
+                Devices.Utility.PRIMARY_HEADER,
+                Devices.Utility.MANUFACTURER_ID_REQUEST,
                 PAYLOAD_LENGTH)
         {}
         
         public RSEManufacturerIDRequest(Byte[] payload) :
-            base(((Byte)RSEDeviceConstants.DESTINATION_ID),
-                ((Byte)RSEDeviceConstants.UTILITY),
-                ((Byte)CommandsTypes.Devices.Utility.COMMAND.MANUFACTURER_ID_REQUEST),
+            base(DEVICES_START_OF_FRAME,
+                Devices.Utility.PRIMARY_HEADER,
+                Devices.Utility.MANUFACTURER_ID_REQUEST,
                 payload)
 	    {
 	    	this.parse();	

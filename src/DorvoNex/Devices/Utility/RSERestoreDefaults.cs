@@ -9,11 +9,11 @@ namespace DorvoNex.Devices.Utility
     {
         private static int PAYLOAD_LENGTH = 0;
 
-        public RSERestoreDefaults() : base(Constants.OUTBOUND_ADDRESS, (byte)0x55, (byte)0x10, PAYLOAD_LENGTH) 
+        public RSERestoreDefaults() : base(DEVICES_START_OF_FRAME, (byte)0x55, (byte)0x10, PAYLOAD_LENGTH) 
         {
         }
 
-        public RSERestoreDefaults(byte[] payload) : base(Constants.OUTBOUND_ADDRESS, (byte)0x55, (byte)0x10, payload)
+        public RSERestoreDefaults(byte[] payload) : base(DEVICES_START_OF_FRAME, (byte)0x55, (byte)0x10, payload)
         {
             parse();
         }

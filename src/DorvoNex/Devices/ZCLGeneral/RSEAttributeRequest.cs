@@ -23,11 +23,11 @@ namespace DorvoNex.Devices.ZCLGeneral
         private byte clusterType;
         private List<AttributeId> attributes;
 
-        public RSEAttributeRequest() : base(Constants.OUTBOUND_ADDRESS, (byte)0x04, (byte)0x00, PAYLOAD_LENGTH) 
+        public RSEAttributeRequest() : base(DEVICES_START_OF_FRAME, (byte)0x04, (byte)0x00, PAYLOAD_LENGTH) 
         {
         }
 
-        public RSEAttributeRequest(byte[] payload) : base(Constants.OUTBOUND_ADDRESS, (byte)0x04, (byte)0x00, payload)
+        public RSEAttributeRequest(byte[] payload) : base(DEVICES_START_OF_FRAME, (byte)0x04, (byte)0x00, payload)
         {
             parse();
         }
@@ -53,7 +53,7 @@ namespace DorvoNex.Devices.ZCLGeneral
             }
             else
             {
-                offset += NodeId.NODEID_length;
+                offset += NodeId.NODE_ID_BYTE_LENGTH;
             }
 
             if (this.eui64 != null)
@@ -66,7 +66,7 @@ namespace DorvoNex.Devices.ZCLGeneral
             }
             else
             {
-                offset += EUI64.EUI64_length;
+                offset += EUI64.EUI64_BYTE_LENGTH;
             }
 
             payload[offset++] = (byte)(this.endpoint & 0xFF);
@@ -80,7 +80,7 @@ namespace DorvoNex.Devices.ZCLGeneral
             }
             else
             {
-                offset += ClusterId.CLUSTERID_length;
+                offset += ClusterId.CLUSTER_ID_LENGTH;
             }
 
             payload[offset++] = (byte)(this.clusterType & 0xFF);
@@ -116,7 +116,7 @@ namespace DorvoNex.Devices.ZCLGeneral
                     }
                     else
                     {
-                        offset += AttributeId.ATTRIBUTEID_length;
+                        offset += AttributeId.ATTRIBUTE_ID_LENGTH;
                     }
                 }
             }
@@ -133,7 +133,7 @@ namespace DorvoNex.Devices.ZCLGeneral
             byte numAttributes = 0x00;
             byte i = 0;
             {
-                byte[] bytes = new byte[NodeId.NODEID_length];
+                byte[] bytes = new byte[NodeId.NODE_ID_BYTE_LENGTH];
                 for (int j = 0; j < bytes.Length; j++)
                 {
                     bytes[j] = payload[offset++];
@@ -142,7 +142,7 @@ namespace DorvoNex.Devices.ZCLGeneral
             }
 
             {
-                byte[] bytes = new byte[EUI64.EUI64_length];
+                byte[] bytes = new byte[EUI64.EUI64_BYTE_LENGTH];
                 for (int j = 0; j < bytes.Length; j++)
                 {
                     bytes[j] = payload[offset++];
@@ -160,7 +160,7 @@ namespace DorvoNex.Devices.ZCLGeneral
             }
 
             {
-                byte[] bytes = new byte[ClusterId.CLUSTERID_length];
+                byte[] bytes = new byte[ClusterId.CLUSTER_ID_LENGTH];
                 for (int j = 0; j < bytes.Length; j++)
                 {
                     bytes[j] = payload[offset++];

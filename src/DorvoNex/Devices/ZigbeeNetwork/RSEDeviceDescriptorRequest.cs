@@ -17,8 +17,8 @@ namespace DorvoNex.Devices.ZigbeeNetwork
 		/// <summary>
 		/// This builds an empty 10-byte frame that buildPayload fills from the ids.
 		/// </summary>
-		public RSEDeviceDescriptorRequest() : base((byte)RSECommandID.eDevice, (byte)RSECommunicationHandler.CommunicationType.eZigbeeClusters, (byte)0x0E, PAYLOAD_LENGTH) {}
-		public RSEDeviceDescriptorRequest(byte[] payload) : base((byte)RSECommandID.eDevice, (byte)RSECommunicationHandler.CommunicationType.eZigbeeClusters, (byte)0x0E, payload)
+		public RSEDeviceDescriptorRequest() : base(DEVICES_START_OF_FRAME, Devices.ZigbeeNetwork.PRIMARY_HEADER, (byte)0x0E, PAYLOAD_LENGTH) {}
+		public RSEDeviceDescriptorRequest(byte[] payload) : base(DEVICES_START_OF_FRAME, Devices.ZigbeeNetwork.PRIMARY_HEADER, (byte)0x0E, payload)
 		{
 			this.parse();
 		}

@@ -17,8 +17,8 @@ namespace DorvoNex.Devices.ZigbeeNetwork
 		/// <summary>
 		/// This builds an empty 16-byte frame that buildPayload fills from the link key.
 		/// </summary>
-		public RSELinkKeyResponse() : base((byte)RSECommandID.eDevice, (byte)RSECommunicationHandler.CommunicationType.eZigbeeClusters, (byte)0x31, PAYLOAD_LENGTH) {}
-		public RSELinkKeyResponse(byte[] payload) : base((byte)RSECommandID.eDevice, (byte)RSECommunicationHandler.CommunicationType.eZigbeeClusters, (byte)0x31, payload)
+		public RSELinkKeyResponse() : base(DEVICES_START_OF_FRAME, Devices.ZigbeeNetwork.PRIMARY_HEADER, (byte)0x31, PAYLOAD_LENGTH) {}
+		public RSELinkKeyResponse(byte[] payload) : base(DEVICES_START_OF_FRAME, Devices.ZigbeeNetwork.PRIMARY_HEADER, (byte)0x31, payload)
 		{
 			this.parse();
 		}

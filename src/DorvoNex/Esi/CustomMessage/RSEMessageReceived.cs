@@ -18,12 +18,12 @@ namespace DorvoNex.Esi.CustomMessage
         /// <summary>
         /// This builds an empty frame of PAYLOAD_LENGTH bytes under the custom message type.
         /// </summary>
-        public RSEMessageReceived() : base((byte)RSECommandID.eEsi, (byte)RSECommunicationHandler.CommunicationType.eCustomMessage, (byte)0x03, PAYLOAD_LENGTH) { }
+        public RSEMessageReceived() : base(ESI_START_OF_FRAME, Esi.CustomMessage.PRIMARY_HEADER, (byte)0x03, PAYLOAD_LENGTH) { }
         /// <summary>
         /// The received bytes are decoded at once; a frame shorter than 16 bytes leaves the
         /// defaults in place.
         /// </summary>
-        public RSEMessageReceived(byte[] payload) : base((byte)RSECommandID.eEsi, (byte)RSECommunicationHandler.CommunicationType.eCustomMessage, (byte)0x03, payload)
+        public RSEMessageReceived(byte[] payload) : base(ESI_START_OF_FRAME, Esi.CustomMessage.PRIMARY_HEADER, (byte)0x03, payload)
         {
             this.parse();
         }

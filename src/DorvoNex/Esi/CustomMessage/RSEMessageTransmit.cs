@@ -19,8 +19,8 @@ namespace DorvoNex.Esi.CustomMessage
         /// <summary>
         /// This builds an empty frame of PAYLOAD_LENGTH bytes under the custom message type.
         /// </summary>
-        public RSEMessageTransmit() : base((byte)RSECommandID.eEsi, (byte)RSECommunicationHandler.CommunicationType.eCustomMessage, (byte)0x04, PAYLOAD_LENGTH) { }
-        public RSEMessageTransmit(byte[] payload) : base((byte)RSECommandID.eEsi, (byte)RSECommunicationHandler.CommunicationType.eCustomMessage, (byte)0x04, payload)
+        public RSEMessageTransmit() : base(ESI_START_OF_FRAME, Esi.CustomMessage.PRIMARY_HEADER, (byte)0x04, PAYLOAD_LENGTH) { }
+        public RSEMessageTransmit(byte[] payload) : base(ESI_START_OF_FRAME, Esi.CustomMessage.PRIMARY_HEADER, (byte)0x04, payload)
         {
             this.parse();
         }

@@ -31,16 +31,16 @@ namespace DorvoNex.Esi.CustomMessage
         // Constructors
         //////////////////////////////////////////////////
         public RSEProfileIdResponse() :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.CUSTOM_MESSAGE),
-                ((Byte)CommandsTypes.Esi.CustomMessage.COMMAND.PROFILE_ID_RESPONSE),
+            base(ESI_START_OF_FRAME,
+                Esi.CustomMessage.PRIMARY_HEADER,
+                Esi.CustomMessage.PROFILE_ID_RESPONSE,
                 PAYLOAD_LENGTH)
         {}
         
         public RSEProfileIdResponse(Byte[] payload) :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.CUSTOM_MESSAGE),
-                ((Byte)CommandsTypes.Esi.CustomMessage.COMMAND.PROFILE_ID_RESPONSE),
+            base(ESI_START_OF_FRAME,
+                Esi.CustomMessage.PRIMARY_HEADER,
+                Esi.CustomMessage.PROFILE_ID_RESPONSE,
                 payload)
 	    {
 	    	this.parse();	

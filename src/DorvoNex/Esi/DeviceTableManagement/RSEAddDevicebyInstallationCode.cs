@@ -30,16 +30,16 @@ namespace DorvoNex.Esi.DeviceTableManagement
         // Constructors
         //////////////////////////////////////////////////
         public RSEAddDevicebyInstallationCode() :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.DEVICE_TABLE_MANAGEMENT),
-                ((Byte)CommandsTypes.Esi.DeviceTableManagement.COMMAND.ADD_DEVICE_BY_INSTALLATION_CODE),
+            base(ESI_START_OF_FRAME,
+                Esi.DeviceTableManagement.PRIMARY_HEADER,
+                Esi.DeviceTableManagement.ADD_DEVICE_BY_INSTALLATION_CODE,
                 PAYLOAD_LENGTH)
         {}
         
         public RSEAddDevicebyInstallationCode(Byte[] payload) :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.DEVICE_TABLE_MANAGEMENT),
-                ((Byte)CommandsTypes.Esi.DeviceTableManagement.COMMAND.ADD_DEVICE_BY_INSTALLATION_CODE),
+            base(ESI_START_OF_FRAME,
+                Esi.DeviceTableManagement.PRIMARY_HEADER,
+                Esi.DeviceTableManagement.ADD_DEVICE_BY_INSTALLATION_CODE,
                 payload)
 	    {
 	    	this.parse();	

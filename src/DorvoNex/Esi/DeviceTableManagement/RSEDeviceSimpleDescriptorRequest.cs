@@ -44,7 +44,7 @@ namespace DorvoNex.Esi.DeviceTableManagement
             {
                 // With no EUI64 set, its bytes stay as they were and only the offset advances, so
                 // the endpoint byte still lands after it.
-                offset += EUI64.EUI64_length;
+                offset += EUI64.EUI64_BYTE_LENGTH;
             }
 
             payload[offset++] = (byte)(this.endpoint & 0xFF);
@@ -61,7 +61,7 @@ namespace DorvoNex.Esi.DeviceTableManagement
             // The read order here must match the write order in buildPayload.
             int offset = 0;
             {
-                byte[] bytes = new byte[EUI64.EUI64_length];
+                byte[] bytes = new byte[EUI64.EUI64_BYTE_LENGTH];
                 for (int i = 0; i < bytes.Length; i++)
                 {
                     bytes[i] = payload[offset++];

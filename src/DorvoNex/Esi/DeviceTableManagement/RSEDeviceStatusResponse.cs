@@ -62,7 +62,7 @@ namespace DorvoNex.Esi.DeviceTableManagement
             {
                 // A null identifier leaves its bytes as they were but still advances the offset,
                 // so every later field lands at its fixed position.
-                offset += EUI64.EUI64_length;
+                offset += EUI64.EUI64_BYTE_LENGTH;
             }
 
             if (this.nodeId != null)
@@ -75,7 +75,7 @@ namespace DorvoNex.Esi.DeviceTableManagement
             }
             else
             {
-                offset += NodeId.NODEID_length;
+                offset += NodeId.NODE_ID_BYTE_LENGTH;
             }
 
             // Single-byte fields are masked to one byte; the mask changes nothing for a byte
@@ -93,7 +93,7 @@ namespace DorvoNex.Esi.DeviceTableManagement
             }
             else
             {
-                offset += NodeId.NODEID_length;
+                offset += NodeId.NODE_ID_BYTE_LENGTH;
             }
 
             payload[offset++] = (byte)(this.bindings & 0xFF);
@@ -117,7 +117,7 @@ namespace DorvoNex.Esi.DeviceTableManagement
             // the read order must match the write order in buildPayload.
             int offset = 0;
             {
-                byte[] bytes = new byte[EUI64.EUI64_length];
+                byte[] bytes = new byte[EUI64.EUI64_BYTE_LENGTH];
                 for (int i = 0; i < bytes.Length; i++)
                 {
                     bytes[i] = payload[offset++];
@@ -126,7 +126,7 @@ namespace DorvoNex.Esi.DeviceTableManagement
             }
 
             {
-                byte[] bytes = new byte[NodeId.NODEID_length];
+                byte[] bytes = new byte[NodeId.NODE_ID_BYTE_LENGTH];
                 for (int i = 0; i < bytes.Length; i++)
                 {
                     bytes[i] = payload[offset++];
@@ -152,7 +152,7 @@ namespace DorvoNex.Esi.DeviceTableManagement
             }
 
             {
-                byte[] bytes = new byte[NodeId.NODEID_length];
+                byte[] bytes = new byte[NodeId.NODE_ID_BYTE_LENGTH];
                 for (int i = 0; i < bytes.Length; i++)
                 {
                     bytes[i] = payload[offset++];

@@ -22,16 +22,16 @@ namespace DorvoNex.Esi.FlowControl
         // Constructors
         //////////////////////////////////////////////////
         public RSEModuleReady() :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.FLOW_CONTROL),
-                ((Byte)CommandsTypes.Esi.FlowControl.COMMAND.MODULE_READY),
+            base(ESI_START_OF_FRAME,
+                Esi.FlowControl.PRIMARY_HEADER,
+                Esi.FlowControl.MODULE_READY,
                 PAYLOAD_LENGTH)
         {}
         
         public RSEModuleReady(Byte[] payload) :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.FLOW_CONTROL),
-                ((Byte)CommandsTypes.Esi.FlowControl.COMMAND.MODULE_READY),
+            base(ESI_START_OF_FRAME,
+                Esi.FlowControl.PRIMARY_HEADER,
+                Esi.FlowControl.MODULE_READY,
                 payload)
 	    {
 	    	this.parse();	

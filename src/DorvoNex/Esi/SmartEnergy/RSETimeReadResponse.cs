@@ -27,16 +27,16 @@ namespace DorvoNex.Esi.SmartEnergy
         // Constructors
         //////////////////////////////////////////////////
         public RSETimeReadResponse() :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.SMART_ENERGY),
-                ((Byte)CommandsTypes.Esi.SmartEnergy.COMMAND.TIME_READ_RESPONSE),
+            base(ESI_START_OF_FRAME,
+                Esi.SmartEnergy.PRIMARY_HEADER,
+                Esi.SmartEnergy.TIME_READ_RESPONSE,
                 PAYLOAD_LENGTH)
         {}
         
         public RSETimeReadResponse(Byte[] payload) :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.SMART_ENERGY),
-                ((Byte)CommandsTypes.Esi.SmartEnergy.COMMAND.TIME_READ_RESPONSE),
+            base(ESI_START_OF_FRAME,
+                Esi.SmartEnergy.PRIMARY_HEADER,
+                Esi.SmartEnergy.TIME_READ_RESPONSE,
                 payload)
 	    {
 	    	this.parse();	

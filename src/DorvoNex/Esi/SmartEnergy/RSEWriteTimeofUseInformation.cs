@@ -68,9 +68,9 @@ namespace DorvoNex.Esi.SmartEnergy
         // Constructors
         //////////////////////////////////////////////////
         public RSEWriteTimeofUseInformation() :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.SMART_ENERGY),
-                ((Byte)CommandsTypes.Esi.SmartEnergy.COMMAND.WRITE_TIMEOFUSE_INFORMATION),
+            base(ESI_START_OF_FRAME,
+                Esi.SmartEnergy.PRIMARY_HEADER,
+                Esi.SmartEnergy.WRITE_TIME_OF_USE_INFORMATION,
                 PAYLOAD_LENGTH)
         {}
         
@@ -78,9 +78,9 @@ namespace DorvoNex.Esi.SmartEnergy
         /// Constructing from bytes does not fill any tier value.
         /// </summary>
         public RSEWriteTimeofUseInformation(Byte[] payload) :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.SMART_ENERGY),
-                ((Byte)CommandsTypes.Esi.SmartEnergy.COMMAND.WRITE_TIMEOFUSE_INFORMATION),
+            base(ESI_START_OF_FRAME,
+                Esi.SmartEnergy.PRIMARY_HEADER,
+                Esi.SmartEnergy.WRITE_TIME_OF_USE_INFORMATION,
                 payload)
 	    {
 	    	this.parse();	

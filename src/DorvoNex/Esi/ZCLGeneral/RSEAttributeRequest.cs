@@ -46,16 +46,16 @@ namespace DorvoNex.Esi.ZCLGeneral
         // Constructors
         //////////////////////////////////////////////////
         public RSEAttributeRequest() :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.ZCL_GENERAL),
-                ((Byte)CommandsTypes.Esi.ZCLGeneral.COMMAND.ATTRIBUTE_REQUEST),
+            base(ESI_START_OF_FRAME,
+                Esi.ZCLGeneral.PRIMARY_HEADER,
+                Esi.ZCLGeneral.ATTRIBUTE_REQUEST,
                 PAYLOAD_LENGTH)
         {}
         
         public RSEAttributeRequest(Byte[] payload) :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.ZCL_GENERAL),
-                ((Byte)CommandsTypes.Esi.ZCLGeneral.COMMAND.ATTRIBUTE_REQUEST),
+            base(ESI_START_OF_FRAME,
+                Esi.ZCLGeneral.PRIMARY_HEADER,
+                Esi.ZCLGeneral.ATTRIBUTE_REQUEST,
                 payload)
 	    {
 	    	this.parse();	

@@ -42,9 +42,9 @@ namespace DorvoNex.Esi.ZCLGeneral
         // Constructors
         //////////////////////////////////////////////////
         public RSEAttributeWrite() :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.ZCL_GENERAL),
-                ((Byte)CommandsTypes.Esi.ZCLGeneral.COMMAND.ATTRIBUTE_WRITE),
+            base(ESI_START_OF_FRAME,
+                Esi.ZCLGeneral.PRIMARY_HEADER,
+                Esi.ZCLGeneral.ATTRIBUTE_WRITE,
                 PAYLOAD_LENGTH)
         {}
         
@@ -52,9 +52,9 @@ namespace DorvoNex.Esi.ZCLGeneral
         /// Parses at construction, so the fields come from the payload.
         /// </summary>
         public RSEAttributeWrite(Byte[] payload) :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.ZCL_GENERAL),
-                ((Byte)CommandsTypes.Esi.ZCLGeneral.COMMAND.ATTRIBUTE_WRITE),
+            base(ESI_START_OF_FRAME,
+                Esi.ZCLGeneral.PRIMARY_HEADER,
+                Esi.ZCLGeneral.ATTRIBUTE_WRITE,
                 payload)
 	    {
 	    	this.parse();	

@@ -36,16 +36,16 @@ namespace DorvoNex.Esi.ZigBeeNetwork
         // Constructors
         //////////////////////////////////////////////////
         public RSEDeviceDiscoveryResponse() :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.ZIGBEE_NETWORK),
-                ((Byte)CommandsTypes.Esi.ZigBeeNetwork.COMMAND.DEVICE_DISCOVERY_RESPONSE),
+            base(ESI_START_OF_FRAME,
+                Esi.ZigBeeNetwork.PRIMARY_HEADER,
+                Esi.ZigBeeNetwork.DEVICE_DISCOVERY_RESPONSE,
                 PAYLOAD_LENGTH)
         {}
         
         public RSEDeviceDiscoveryResponse(Byte[] payload) :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.ZIGBEE_NETWORK),
-                ((Byte)CommandsTypes.Esi.ZigBeeNetwork.COMMAND.DEVICE_DISCOVERY_RESPONSE),
+            base(ESI_START_OF_FRAME,
+                Esi.ZigBeeNetwork.PRIMARY_HEADER,
+                Esi.ZigBeeNetwork.DEVICE_DISCOVERY_RESPONSE,
                 payload)
 	    {
 	    	this.parse();	

@@ -16,16 +16,16 @@ namespace DorvoNex.Esi.ZigBeeNetwork
         // Constructors
         //////////////////////////////////////////////////
         public RSEReset() :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.ZIGBEE_NETWORK),
-                ((Byte)CommandsTypes.Esi.ZigBeeNetwork.COMMAND.RESET),
+            base(ESI_START_OF_FRAME,
+                Esi.ZigBeeNetwork.PRIMARY_HEADER,
+                Esi.ZigBeeNetwork.RESET,
                 PAYLOAD_LENGTH)
         {}
         
         public RSEReset(Byte[] payload) :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.ZIGBEE_NETWORK),
-                ((Byte)CommandsTypes.Esi.ZigBeeNetwork.COMMAND.RESET),
+            base(ESI_START_OF_FRAME,
+                Esi.ZigBeeNetwork.PRIMARY_HEADER,
+                Esi.ZigBeeNetwork.RESET,
                 payload)
 	    {
 	    	this.parse();	

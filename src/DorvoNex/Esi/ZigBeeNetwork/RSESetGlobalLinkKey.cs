@@ -23,9 +23,9 @@ namespace DorvoNex.Esi.ZigBeeNetwork
         // Constructors
         //////////////////////////////////////////////////
         public RSESetGlobalLinkKey() :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.ZIGBEE_NETWORK),
-                ((Byte)CommandsTypes.Esi.ZigBeeNetwork.COMMAND.SET_GLOBAL_LINK_KEY),
+            base(ESI_START_OF_FRAME,
+                Esi.ZigBeeNetwork.PRIMARY_HEADER,
+                Esi.ZigBeeNetwork.SET_GLOBAL_LINK_KEY,
                 PAYLOAD_LENGTH)
         {}
         
@@ -33,9 +33,9 @@ namespace DorvoNex.Esi.ZigBeeNetwork
         /// Parses immediately, so the properties reflect the received bytes.
         /// </summary>
         public RSESetGlobalLinkKey(Byte[] payload) :
-            base(((Byte)RSEEsiConstants.DESTINATION_ID),
-                ((Byte)RSEEsiConstants.ZIGBEE_NETWORK),
-                ((Byte)CommandsTypes.Esi.ZigBeeNetwork.COMMAND.SET_GLOBAL_LINK_KEY),
+            base(ESI_START_OF_FRAME,
+                Esi.ZigBeeNetwork.PRIMARY_HEADER,
+                Esi.ZigBeeNetwork.SET_GLOBAL_LINK_KEY,
                 payload)
 	    {
 	    	this.parse();	

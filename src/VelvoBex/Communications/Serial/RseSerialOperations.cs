@@ -43,6 +43,7 @@ namespace VelvoBex.Communications.Serial
 
         // THREADS...
         private Thread outgoingThread;
+        private Thread incomingThread;
 
         // MUTEXS...
         private Mutex mutex;
@@ -124,6 +125,13 @@ namespace VelvoBex.Communications.Serial
                 sp.Open();
                 //HOOK UP DATA AVAILABLE EVENT ***
                 sp.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(receive);
+                // Mono never raises DataReceived, so under Mono a thread polls the port instead.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    incomingThread = new Thread(new ThreadStart(rxThread));
+                    incomingThread.IsBackground = true;
+                    incomingThread.Start();
+                }
                 System.Console.WriteLine(MODULE + "Serial Port Open.");
                 isPortOpen = true;
             }
@@ -177,6 +185,10 @@ namespace VelvoBex.Communications.Serial
                 // The sender thread is stopped before the port is closed so it cannot write to a
                 // closed port.
                 outgoingThread.Abort();
+                if (incomingThread != null)
+                {
+                    incomingThread.Abort();
+                }
 
                 //CLOSE SERIAL PORT
                 sp.Close(); //causes errors when console is closed
@@ -395,6 +407,21 @@ namespace VelvoBex.Communications.Serial
             {
                 ms.callPrintToLog(MODULE + "Buffer overflow. Flushing port...\n");
                 sp.DiscardInBuffer();
+            }
+        }
+
+        private void rxThread()
+        {
+            while (sp.IsOpen)
+            {
+                if (sp.BytesToRead > 0)
+                {
+                    receive(sp, null);
+                }
+                else
+                {
+                    Thread.Sleep(10);
+                }
             }
         }
 
