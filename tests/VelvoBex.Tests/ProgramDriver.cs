@@ -34,7 +34,7 @@ namespace VelvoBex.Tests
                 var watch = new System.Windows.Forms.Timer { Interval = 50 };
                 watch.Tick += (s, e) =>
                 {
-                    Survey = Application.OpenForms.OfType<SiteSurveyWidget>().FirstOrDefault(f => f.Visible);
+                    Survey = Application.OpenForms.OfType<SiteSurveyWidget>().FirstOrDefault(f => f.Visible && !f.InvokeRequired);
                     if (Survey != null) { Main = Field<MainScreen>("ms"); watch.Stop(); shown.Set(); }
                 };
                 watch.Start();
@@ -107,9 +107,17 @@ namespace VelvoBex.Tests
             return ui.Join(30000);
         }
 
+        /// <summary>Closes what a failed test left open on the program's thread, message boxes first.</summary>
         public void Dispose()
         {
-            if (ui.IsAlive) CloseSurvey();
+            for (int i = 0; i < 10 && ui.IsAlive; i++)
+            {
+                Survey.BeginInvoke((Action)(() =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Reverse().ToArray()) f.Close();
+                }));
+                ui.Join(3000);
+            }
         }
     }
 

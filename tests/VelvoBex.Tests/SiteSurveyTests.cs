@@ -10,11 +10,13 @@ namespace VelvoBex.Tests
     {
         private static readonly int[] SEChannels = { 11, 14, 15, 19, 20, 24, 25 };
 
+        /// <summary>Opens the stand-in's port and waits until its network status has reached MainScreen.</summary>
         private static void Open(ProgramDriver program, StandIn module)
         {
+            var initial = program.Main.NetworkStatus;
             program.Do(() => program.Field<ComboBox>("comPortsDropDown").SelectedItem = module.Link);
             program.Click("openSerialButton");
-            module.WaitFor("RX FE 06 10");
+            ProgramDriver.Wait(() => program.Main.NetworkStatus != initial, "network status");
         }
 
         private static int[] CheckedChannels(ProgramDriver program)
@@ -73,7 +75,6 @@ namespace VelvoBex.Tests
                 {
                     module.WaitFor(request);
                 }
-                ProgramDriver.Wait(() => program.Main.NetworkStatus != null, "network status");
                 Assert.Equal(1, program.Main.NetworkStatus.Status);
 
                 program.Click("openSerialButton");
@@ -118,7 +119,6 @@ namespace VelvoBex.Tests
             using (var program = new ProgramDriver())
             {
                 Open(program, module);
-                ProgramDriver.Wait(() => program.Main.NetworkStatus != null, "network status");
                 Check(program, 11, 15);
                 Assert.Equal(new[] { "11 1A2B 00124B0001A2B3C4 True 2 200 -45", "15 3C4D 00124B0005D6E7F8 False 2 150 -62" }, Scan(program));
 
@@ -140,7 +140,6 @@ namespace VelvoBex.Tests
                 Assert.Contains("COM Port not open!", program.CloseMessageBox());
 
                 Open(program, module);
-                ProgramDriver.Wait(() => program.Main.NetworkStatus != null, "network status");
                 Check(program);
                 program.Click("networkDiscoverRequestButton");
                 Assert.Contains("Please select at least one channel.", program.CloseMessageBox());
@@ -155,7 +154,6 @@ namespace VelvoBex.Tests
             using (var program = new ProgramDriver())
             {
                 Open(program, module);
-                ProgramDriver.Wait(() => program.Main.NetworkStatus != null, "network status");
                 Assert.Equal(0, program.Main.NetworkStatus.Status);
                 program.Click("networkDiscoverRequestButton");
                 Assert.Contains("Network Discovery Requests may only be issued prior to joining a network", program.CloseMessageBox());
