@@ -20,6 +20,7 @@ namespace VelvoBex.Tests
     public sealed class ProgramDriver : IDisposable
     {
         private readonly Thread ui;
+        /// <summary>The MainScreen behind the survey window, taken from the window once it shows.</summary>
         public MainScreen Main;
         public SiteSurveyWidget Survey;
         public Exception Error;
@@ -40,9 +41,9 @@ namespace VelvoBex.Tests
                 watch.Start();
                 try
                 {
-                    Main = new MainScreen(false, true);
-                    Constructed?.Invoke(Main);
-                    Application.Run(Main);
+                    var screen = new MainScreen(false, true);
+                    Constructed?.Invoke(screen);
+                    Application.Run(screen);
                 }
                 catch (Exception e) { Error = e; }
                 shown.Set();

@@ -34,13 +34,7 @@ namespace VelvoBex.Data
 
             for (int i = 0; i < nics.Length; i++)
             {
-                byte[] bytes = nics[i].GetPhysicalAddress().GetAddressBytes();
-
-                hIDs[i] = "";
-                for (int j = 0; j < bytes.Length; j++)
-                {
-                    hIDs[i] += bytes[j].ToString("X2");
-                }
+                hIDs[i] = Zigbee.ZigBeeUtilities.LsbByteArrayToLsbHexString(nics[i].GetPhysicalAddress().GetAddressBytes());
             }
         }
 
