@@ -97,8 +97,8 @@ namespace DorvoNex.Devices.Bootload
             int length = PAYLOAD_LENGTH + this.data.Length - 1;
             byte[] tempArray = new byte[length];
             // The header written so far is copied before the payload reference is swapped for the
-            // larger array.
-            payload.CopyTo(tempArray, 0);
+            // array sized to the data.
+            Array.Copy(payload, tempArray, index);
             payload = tempArray;
             for (int i = 0; i < this.data.Length; i++)
             {
