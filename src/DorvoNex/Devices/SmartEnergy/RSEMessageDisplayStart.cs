@@ -55,8 +55,8 @@ namespace DorvoNex.Devices.SmartEnergy
         }
 
         /// <summary>
-        /// The 12-byte check covers the length byte only; the message bytes after it are read
-        /// without checking the payload is long enough for them.
+        /// The 12-byte check covers the length byte; a length larger than the bytes left is cut
+        /// to them.
         /// </summary>
         override protected void parse()
         {
@@ -92,6 +92,7 @@ namespace DorvoNex.Devices.SmartEnergy
 
             // Message length at offset 11 allows 0 to 255 bytes; 0 gives an empty array.
             int msgLen = (payload[index++] & 0xff);
+            msgLen = Math.Min(msgLen, payload.Length - index);
             
             byte[] dataBytes = new byte[msgLen];
 
