@@ -243,12 +243,11 @@ namespace DorvoNex.Devices.SmartEnergy
                             priceControl = 0x00;
             priceControl += (byte)((payload[index++] & 0xFF) << 0);
             
-            // The rate label length byte sits at offset 38, one past the 38-byte minimum, so a
-            // payload of exactly 38 bytes runs past its end here.
+            // The rate label length byte sits at offset 37, the last byte of the 38-byte minimum.
             int rate_label_length = (payload[index++] & 0xFF);
+            rate_label_length = Math.Min(rate_label_length, payload.Length - index);
             byte[] rate_label_array = new byte[rate_label_length];
-            // The label loop trusts the length byte; a length larger than the bytes left reads
-            // past the payload.
+            // The label loop reads no more than the bytes left in the payload.
             for(int a = 0; a < rate_label_length; a++)
             {
                 rate_label_array[a] = payload[index++];
