@@ -121,7 +121,7 @@ namespace DorvoNex.Devices.ZCLGeneral
                         // e.g. a 4-byte value gives 18 + 4 - 1 = 21 bytes; attributevalue must be
                         // non-null here.
                         byte[] new_payload = new byte[new_payload_length];
-                        payload.CopyTo(new_payload, 0);
+                        Array.Copy(payload, new_payload, index);
 
                         // The header bytes already written are carried over by the copy above, so
                         // the value loop only appends after offset 17.
