@@ -101,7 +101,7 @@ namespace DorvoNex.Devices.ZCLGeneral
                 byte[] temp = new byte[size];
                 // Copies the header bytes already written, because the new array replaces the old
                 // one.
-                this.payload.CopyTo(temp, 0);
+                Array.Copy(this.payload, temp, offset);
                 payload = temp;
 
                 for (i = 0x00; i < numAttributes; i++)
@@ -190,6 +190,7 @@ namespace DorvoNex.Devices.ZCLGeneral
                 {
                     bytes[j] = payload[offset++];
                 }
+                this.attributes.Add(new AttributeId(bytes));
             }
         }
 
