@@ -42,6 +42,13 @@ namespace DorvoNex.Devices.ZigbeeNetwork{
 			if(payload.Length<PAYLOAD_LENGTH) {
 				return;
 			}
+			int needed = 18 + 2 * (serverClusters==null ? 0 : (0xFF & serverClusters.Count))
+					+ 2 * (clientClusters==null ? 0 : (0xFF & clientClusters.Count));
+			if(payload.Length<needed) {
+				byte [] grown = new byte[needed];
+				Array.Copy(payload, grown, payload.Length);
+				payload = grown;
+			}
 			int i=0;
 			byte tmpLength = (byte)0;
 			byte j = (byte)0;
