@@ -54,7 +54,8 @@ namespace DorvoNex.Esi.SmartEnergy
 
             payload[index++] = (byte)(messageControl & 0xFF);
 
-            // Duration follows the control byte directly, at offset 5.
+            // Start time occupies offsets 5 to 8; duration follows at offset 9.
+            index += 4;
             payload[index++] = (byte)(duration & 0xFF);
             payload[index++] = (byte)((duration >> 8) & 0xFF);            
 
@@ -80,6 +81,9 @@ namespace DorvoNex.Esi.SmartEnergy
 
             messageControl = 0;
             messageControl += (byte)(payload[index++] & 0xFF);
+
+            // Start time occupies offsets 5 to 8; duration follows at offset 9.
+            index += 4;
 
             duration = 0;
             // Duration 0xFFFF (unlimited) reads back as -1 in the signed short.
