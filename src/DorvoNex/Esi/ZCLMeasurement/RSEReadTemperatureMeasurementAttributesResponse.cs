@@ -3,8 +3,8 @@ using Zigbee;
 namespace DorvoNex.Esi.ZCLMeasurement
 {
     /// <summary>
-    /// Sixteen-byte payload, but only the EUI64 (8) and node ID (2) are read or written; the three
-    /// measurement values are never serialized.
+    /// Sixteen-byte payload: the EUI64 (8), the node ID (2) and the three two-byte measurement
+    /// values are read and written.
     /// </summary>
     public class RSEReadTemperatureMeasurementAttributesResponse : AbstractRSECommand
     {
@@ -33,7 +33,7 @@ namespace DorvoNex.Esi.ZCLMeasurement
             int index = 0;
 
             // The EUI64 fills bytes 0 to 7 and the node ID bytes 8 and 9; the remaining six bytes
-            // stay as they are.
+            // hold the measured value, maximum and tolerance.
             if (eui64 != null)
             {
                 byte[] b = eui64.getBytes();
@@ -62,12 +62,17 @@ namespace DorvoNex.Esi.ZCLMeasurement
                 index += 2;
             }
 
-
+            payload[index++] = (byte)(measuredValue & 0xFF);
+            payload[index++] = (byte)((measuredValue >> 8) & 0xFF);
+            payload[index++] = (byte)(maximumMeasuredValue & 0xFF);
+            payload[index++] = (byte)((maximumMeasuredValue >> 8) & 0xFF);
+            payload[index++] = (byte)(tolerance & 0xFF);
+            payload[index++] = (byte)((tolerance >> 8) & 0xFF);
         }
 
         /// <summary>
-        /// Parse fills only the EUI64 and node ID, so MeasuredValue, MaximumMeasuredValue and
-        /// Tolerance keep whatever they held before.
+        /// Parse fills the EUI64, node ID, MeasuredValue, MaximumMeasuredValue and
+        /// Tolerance.
         /// </summary>
         protected override void parse()
         {
@@ -88,6 +93,10 @@ namespace DorvoNex.Esi.ZCLMeasurement
                 b[i] = payload[index++];
             }
             nodeId = new NodeId(b);
+
+            measuredValue = (short)(payload[index++] | (payload[index++] << 8));
+            maximumMeasuredValue = (short)(payload[index++] | (payload[index++] << 8));
+            tolerance = (short)(payload[index++] | (payload[index++] << 8));
         }
 
         public EUI64 Eui64 { get { return eui64; } set { eui64 = value; } }
