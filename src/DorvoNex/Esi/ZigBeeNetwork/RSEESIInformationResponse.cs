@@ -6,8 +6,8 @@ namespace DorvoNex.Esi.ZigBeeNetwork
     {
         /// <summary>
         /// The field sizes add up to 58 bytes. The last four single bytes are channel, radio power,
-        /// boost mode and permit join time in the declared length. However, only channel and permit
-        /// join time are written and read, at offsets 54 and 55.
+        /// boost mode and permit join time in the declared length. All four are written and read,
+        /// at offsets 54 to 57.
         /// </summary>
         private static int PAYLOAD_LENGTH =
             8 +
@@ -109,8 +109,9 @@ namespace DorvoNex.Esi.ZigBeeNetwork
                 }
                 
                 payload[fieldPos++] = (byte)((channel) & 0xFF);
-                // Permit join time directly follows channel. Radio power and boost mode are not
-                // serialized, so the last two bytes are never touched.
+                // Radio power and boost mode follow channel, then permit join time.
+                payload[fieldPos++] = (byte)((radioPower) & 0xFF);
+                payload[fieldPos++] = (byte)(boostMode ? 1 : 0);
                 payload[fieldPos++] = (byte)((permitJoinTime) & 0xFF);
       
             }
@@ -178,9 +179,10 @@ namespace DorvoNex.Esi.ZigBeeNetwork
 
                 channel = 0;
                 channel += (byte)(payload[fieldPos++] & 0xFF);
+                // RadioPower and BoostMode are read from the two bytes after channel.
+                radioPower = (byte)(payload[fieldPos++] & 0xFF);
+                boostMode = (payload[fieldPos++] & 0xFF) != 0;
                 permitJoinTime = 0;
-                // RadioPower and BoostMode are never set from the payload and keep their prior
-                // values.
                 permitJoinTime += (byte)(payload[fieldPos++] & 0xFF);
             }
         }
