@@ -66,6 +66,9 @@ namespace DorvoNex.Esi.ZigBeeNetwork
             {
                 index += 2;
             }
+
+            payload[index++] = radioPower;
+            payload[index++] = (byte)(boostMode ? 0x01 : 0x00);
         }
 
         protected override void parse()
@@ -101,6 +104,9 @@ namespace DorvoNex.Esi.ZigBeeNetwork
             }
 
             panId = new PanId(panIdBytes);
+
+            radioPower = payload[index++];
+            boostMode = (payload[index++] != 0x00);
         }
 
         #region Properties
