@@ -79,6 +79,9 @@ namespace VelvoBex.Communications.Serial
         //SERIAL PORT PRINTOUT FIELD...
         private bool printSerialOutput = true;
 
+        // UNMATCHED STATUS TEXT CARRIED OVER BETWEEN READS
+        private string rxTail = "";
+
         // ASCII COMMAND BYTES FOR SERIAL BOOTLOADING
         private byte[] ASCII_CR = new byte[] { 0x0D };
         private byte[] ASCII_NL = new byte[] { 0x0A };
@@ -380,7 +383,8 @@ namespace VelvoBex.Communications.Serial
                     {
                         received[i] = buffer[i];
                     }
-                    string rxString = System.Text.Encoding.ASCII.GetString(received);
+                    string rxString = this.rxTail + System.Text.Encoding.ASCII.GetString(received);
+                    this.rxTail = "";
                     if (rxString.Contains(RseSerialOperations.SERIAL_UPLOAD_ABORTED_STRING))
                     {
                         ms.getUploadApplication().callUpdateXModemSendStatus(false);
@@ -397,8 +401,12 @@ namespace VelvoBex.Communications.Serial
                     {
                         this.hardwareType = "EM357";
                     }
-                    // A fresh buffer replaces the old one, so text from one read is never
-                    // rescanned by the next.
+                    else
+                    {
+                        this.rxTail = rxString.Substring(Math.Max(0, rxString.Length - BUFFER_SIZE));
+                    }
+                    // A fresh buffer replaces the old one; unmatched text is carried in rxTail so
+                    // a status line split across reads is still found.
                     buffer = null;
                     buffer = new byte[BUFFER_SIZE];
                 }
@@ -461,7 +469,10 @@ namespace VelvoBex.Communications.Serial
                 Console.WriteLine("Empty command!");
                 return;
             }
-            outgoingCommands.Enqueue(command);
+            lock (outgoingCommands)
+            {
+                outgoingCommands.Enqueue(command);
+            }
         }
 
         public void enqueueCommand(ICollection<RSECommand> commands)
@@ -505,11 +516,15 @@ namespace VelvoBex.Communications.Serial
                 {
                     mutex = new Mutex(true);
 
-                    //DEQUEUE COMMAND
-                    RSECommand command = outgoingCommands.Dequeue();
+                    RSECommand command;
+                    lock (outgoingCommands)
+                    {
+                        //DEQUEUE COMMAND
+                        command = outgoingCommands.Dequeue();
 
-                    //SEND COMMAND
-                    send(command);
+                        //SEND COMMAND
+                        send(command);
+                    }
 
                     //RELEASE MUTEX AT THIS POINT
                     mutex.ReleaseMutex();
@@ -600,6 +615,7 @@ namespace VelvoBex.Communications.Serial
             }
             else
             {
+                this.relayToMainScreen = true;
                 return false;
             }
 
@@ -609,9 +625,13 @@ namespace VelvoBex.Communications.Serial
             {
                 Thread.Sleep(1);
             }
-            outgoingThread.Suspend();
+            lock (this.outgoingCommands)
+            {
+                outgoingThread.Suspend();
+            }
             // Once parsing is off, sendBytes is allowed and received bytes go to the ASCII scan in
             // receive instead of the parser.
+            this.rxTail = "";
             this.IsParsing = false;
             Thread.Sleep(20);
             // CR LF and then the ASCII digit 1 are sent with 20 ms gaps before the XModem transfer
