@@ -148,6 +148,11 @@ namespace VelvoBex.Data.ListItems
                             converted = null;
                             break;
                         }
+                        catch (ArgumentException)
+                        {
+                            converted = null;
+                            break;
+                        }
 
                         x = x + 2;
                     }
