@@ -75,6 +75,7 @@ namespace VelvoBex.Data
                 StreamReader file = new StreamReader(filePath);
 
                 String line;
+                bool value;
                 int index = 0;
                 // Lines are matched by position only; extra lines are logged and ignored.
                 while ((line = file.ReadLine()) != null)
@@ -82,19 +83,18 @@ namespace VelvoBex.Data
                     switch (index)
                     {
                         case (int)Indexes.INCOMING_ASCII_DISPLAY_INDEX:
-                            // Boolean.Parse accepts "True"/"False" in any case and throws
-                            // FormatException on anything else, which none of the catch blocks
-                            // below handles.
-                            EnableIncomingASCIIDisplay = Boolean.Parse(line);
+                            // Boolean.TryParse accepts "True"/"False" in any case; any other
+                            // line leaves that setting at its default.
+                            if (Boolean.TryParse(line, out value)) EnableIncomingASCIIDisplay = value;
                             break;
                         case (int)Indexes.OUTGOING_ASCII_DISPLAY_INDEX:
-                            EnableOutgoingASCIIDisplay = Boolean.Parse(line);
+                            if (Boolean.TryParse(line, out value)) EnableOutgoingASCIIDisplay = value;
                             break;
                         case (int)Indexes.FAHRENHEIT_DISPLAY:
-                            EnableFahrenheitDisplay = Boolean.Parse(line);
+                            if (Boolean.TryParse(line, out value)) EnableFahrenheitDisplay = value;
                             break;
                         case (int) Indexes.DEVELOPER :
-                            EnableDeveloper = Boolean.Parse(line);
+                            if (Boolean.TryParse(line, out value)) EnableDeveloper = value;
                             break;
                         default:
                             Console.WriteLine(MODULE + "Unknown property index " + index);
