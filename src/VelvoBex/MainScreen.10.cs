@@ -87,10 +87,10 @@ namespace VelvoBex
 
                     bool isStringAttr = false;
 
-                    // In hex display mode the text is read as hex and turned into a decimal
-                    // string, so the numeric path below always parses decimal. For example, "1F"
-                    // becomes "31". Text that is not valid hex throws here.
-                    if (enableZclHexDisplay.Checked)
+                    // In hex display mode the text of a non-string type is read as hex and turned
+                    // into a decimal string, so the numeric path below always parses decimal. For
+                    // example, "1F" becomes "31". Text that is not valid hex throws here.
+                    if (enableZclHexDisplay.Checked && (attributeType < 65 || attributeType > 68))
                     {
                         attributeValueString = long.Parse(zgAttributeValue1.Text, NumberStyles.HexNumber).ToString();
                     }
@@ -133,9 +133,16 @@ namespace VelvoBex
                             attributeValueBytes = new byte[attrValBytesSize];
 
                             ulong attrVal = 0;
-                            // If TryParse fails, it leaves attrVal at 0, so text that is not a
-                            // non-negative decimal integer is sent as zero of the type's width.
-                            ulong.TryParse(attributeValueString, out attrVal);
+                            // A negative decimal integer is sent in two's complement; other text
+                            // that does not parse is sent as zero of the type's width.
+                            if (false == ulong.TryParse(attributeValueString, out attrVal))
+                            {
+                                long signedVal;
+                                if (long.TryParse(attributeValueString, out signedVal))
+                                {
+                                    attrVal = unchecked((ulong)signedVal);
+                                }
+                            }
 
                             // BitConverter uses the machine's byte order, little-endian on the
                             // usual Windows targets. The loop copies only the first
