@@ -238,7 +238,7 @@ namespace VelvoBex
 			// build the message payload
 			byte[] frameData = new byte[0];
 			// Empty text gives an empty payload with no prompt. Bad input also gives an empty
-			// array after the error box, so callers cannot tell bad input from an empty payload.
+			// array after the error box; callers tell the two apart by the text.
 			string frameDataString = payloadTextBox.Text;
 			if(frameDataString != "")
 			{
@@ -308,9 +308,13 @@ namespace VelvoBex
 				int profileId	= (int)cProfileID.Value;
 				int clusterId	= (int)cClusterID.Value;
 
-				// If the payload is invalid, an empty payload is still used. The message is sent
-				// or stored anyway after the error box.
+				// If the payload is invalid, the error box is shown and the message is neither
+				// sent nor stored.
 				byte[] messagePayload = getMessagePayload(cPayload);
+				if (messagePayload.Length == 0 && cPayload.Text != "")
+				{
+					return;
+				}
                 if(cTxType.SelectedIndex == (int)TxType.TransmitAutomatic)
                 {
                     AutomaticTransmissionListItem entry = new AutomaticTransmissionListItem();
