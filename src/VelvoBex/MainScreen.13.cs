@@ -841,7 +841,7 @@ namespace VelvoBex
         private byte[] getCustomPayload()
         {
             // Every rejection path returns this empty array, so an invalid entry and a blank box
-            // both produce an empty payload, and the caller still sends a frame.
+            // both produce an empty payload; the caller tells them apart by the entered text.
             byte[] payloadBytes = new byte[0];
 
             string custompayload = qaPayload.Text;
@@ -917,8 +917,13 @@ namespace VelvoBex
                     deviceType = 0xFF;
                 }
 
-                // The frame is still queued when getCustomPayload has rejected the entry; in that
-                // case it goes out with an empty payload.
+                // An empty payload from non-blank text means getCustomPayload rejected the entry,
+                // so nothing is queued.
+                if (0 == payload.Length && "" != qaPayload.Text)
+                {
+                    return;
+                }
+
                 RSECommand frameToSend = new RSEGenericFrame(deviceType, (byte)qaPrimaryHeader.Value, (byte)qaSecondaryHeader.Value, payload);
 
                 deviceSerialOperations.enqueueCommand(frameToSend);
