@@ -695,8 +695,8 @@ namespace VelvoBex {
         public void appendToMeteringAttributeResponseList(RSEAttributeResponse ar) {
             // Append this attribute if it matches the selected node, MAC, endpoint
             // on the attribute table
-            if (!(null == discoveredMeterEntries.CurrentRow)) {
-                int rowIndex = discoveredMeterEntries.CurrentRow.Index;
+            if (!(null == maMeterEntries.CurrentRow)) {
+                int rowIndex = maMeterEntries.CurrentRow.Index;
                 // rowIndex indexes discoveredMeterResponseList directly. This relies on the grid
                 // rows being in the same order as that list.
                 DeviceDiscoveryResponseListItem item = discoveredMeterResponseList.getList()[rowIndex];
