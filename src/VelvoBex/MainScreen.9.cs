@@ -1106,15 +1106,15 @@ namespace VelvoBex
                     else if (enableZgAttribute7.Checked == true) attrCount = 7;
 
                     List<AttributeId> attrs = new List<AttributeId>();
-                    // The (Int16) cast keeps the low 16 bits, so an id above 32767 arrives as a
+                    // The (Int16)(int) cast keeps the low 16 bits, so an id above 32767 arrives as a
                     // negative Int16 carrying the same bit pattern.
-                    if (attrCount >= 1) attrs.Add(new AttributeId((Int16)zgAttributeID1.Value));
-                    if (attrCount >= 2) attrs.Add(new AttributeId((Int16)zgAttributeID2.Value));
-                    if (attrCount >= 3) attrs.Add(new AttributeId((Int16)zgAttributeID3.Value));
-                    if (attrCount >= 4) attrs.Add(new AttributeId((Int16)zgAttributeID4.Value));
-                    if (attrCount >= 5) attrs.Add(new AttributeId((Int16)zgAttributeID5.Value));
-                    if (attrCount >= 6) attrs.Add(new AttributeId((Int16)zgAttributeID6.Value));
-                    if (attrCount >= 7) attrs.Add(new AttributeId((Int16)zgAttributeID7.Value));
+                    if (attrCount >= 1) attrs.Add(new AttributeId((Int16)(int)zgAttributeID1.Value));
+                    if (attrCount >= 2) attrs.Add(new AttributeId((Int16)(int)zgAttributeID2.Value));
+                    if (attrCount >= 3) attrs.Add(new AttributeId((Int16)(int)zgAttributeID3.Value));
+                    if (attrCount >= 4) attrs.Add(new AttributeId((Int16)(int)zgAttributeID4.Value));
+                    if (attrCount >= 5) attrs.Add(new AttributeId((Int16)(int)zgAttributeID5.Value));
+                    if (attrCount >= 6) attrs.Add(new AttributeId((Int16)(int)zgAttributeID6.Value));
+                    if (attrCount >= 7) attrs.Add(new AttributeId((Int16)(int)zgAttributeID7.Value));
 
                     RSEAttributeRequest ar = new RSEAttributeRequest();
                     ar.NodeId = nId;
