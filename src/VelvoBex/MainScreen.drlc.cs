@@ -352,13 +352,15 @@ namespace VelvoBex
         }
 
         /// <summary>
-        /// A cancel marks the current message as cancelled and disables its panel. A confirmation
+        /// A cancel marks the current message as cancelled and disables its panel unless a
+        /// confirmation is pending. A confirmation
         /// still pending stays enabled, and confirmMessage_Click checks this flag.
         /// </summary>
         private void appendToMessageCancelList(RSEMessageDisplayStop mdc)
         {
             setMessageCancelled(true);
-            currentMessage.Enabled = false;
+            if (!messageConfirm)
+                currentMessage.Enabled = false;
             if (quickDemoJoin)
             {
                 if (joinedAsIhd) setIHDMessageStop();
