@@ -973,8 +973,8 @@ namespace VelvoBex
                 {
                     eventid = drlcEvent.IssuerEventId;
                 }
-                // drlcEvent is read here even when the null check above found it null.
-                if (drlcEvent.CriticalityLevel >= 7)
+                // drlcEvent is read here only when it is set.
+                if (drlcEvent != null && drlcEvent.CriticalityLevel >= 7)
                 {
                     MessageBox.Show("Cannot opt-out of an event with criticality level: " + getCriticality(drlcEvent.CriticalityLevel) + ".",
                         "Opt-out Unavailable", MessageBoxButtons.OK, MessageBoxIcon.Warning);
