@@ -13,6 +13,7 @@ namespace VelvoBex
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
             // Any exception that escapes the main form ends up here, and the application exits
             // after the dialog.
             try
