@@ -230,10 +230,12 @@ namespace VelvoBex
                         }
                         break;
                     default:
-                        // Any other status is not capped, but the bar cannot overrun: the counter
-                        // stops after Maximum ticks and a terminal status has already filled the
-                        // bar and stopped the timer.
-                        progress.Value++;
+                        // Any other status is held only at Maximum, so the bar may fill before the
+                        // counter stops after Maximum ticks.
+                        if (progress.Value < progress.Maximum)
+                        {
+                            progress.Value++;
+                        }
                         break;
                 }
             }
