@@ -511,6 +511,7 @@ namespace VelvoBex {
             this.Name = "UploadApplication";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Upload Application";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FlashFirmware_FormClosed);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

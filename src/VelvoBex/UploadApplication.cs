@@ -365,14 +365,14 @@ namespace VelvoBex {
                     if (blockSize > BLOCK_SIZE) {
                         blockSize = BLOCK_SIZE;
                     }
-                    b = new byte[blockSize];
                     // Worked example: a 1000-byte image with 128-byte blocks ends at offset 896,
-                    // so only 104 bytes are copied. The array stays 128 long, so DataSize still
-                    // reports 128 and the tail is padded with zeros.
+                    // so only 104 bytes are copied. The array is sized to the copied bytes, so
+                    // DataSize reports 104.
                     if (fileOffset + blockSize > auw.Buffer.Length) {
                         // Image size is not an integral multiple of block size.
                         blockSize = (int)(auw.Buffer.Length - fileOffset);
                     }
+                    b = new byte[blockSize];
                     System.Buffer.BlockCopy(auw.Buffer, (int)fileOffset, b, 0, blockSize);
                     RSEImageBlockResponse ibs = new RSEImageBlockResponse();
                     ibs.NodeId = ibr.NodeId;
@@ -457,10 +457,10 @@ namespace VelvoBex {
         }
 
         /// <summary>
-        /// e.Result is read directly. If DoWork threw an exception, reading it throws instead.
+        /// e.Result is read only when DoWork did not throw; an exception counts as failure.
         /// </summary>
         private void appBlBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
-            bool result = (bool)e.Result;
+            bool result = e.Error == null && (bool)e.Result;
             if (result) {
                 updateUploadStatusText(UPLOAD_STATUS_SUCCESS);
                 stop(false);
@@ -543,19 +543,17 @@ namespace VelvoBex {
             } 
         }
 
+        private void close_Click(object sender, EventArgs e) {
+            Close();
+        }
+
         /// <summary>
         /// Hands control back to the main screen and restarts module polling, which paused while
         /// this form was open.
         /// </summary>
-        private void close_Click(object sender, EventArgs e) {
-            ms.setUploadApplicationOpen(false);
-            ms.initializeModule();
-            ms.moduleRefreshTimer.Start();
-            Close();
-        }
-
         private void FlashFirmware_FormClosed(object sender, FormClosedEventArgs e) {
             backgroundWorker.CancelAsync();
+            appBlBackgroundWorker.CancelAsync();
             ms.setUploadApplicationOpen(false);
             ms.initializeModule();
             ms.moduleRefreshTimer.Start();
