@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace VelvoBex.Utilities
@@ -28,7 +29,7 @@ namespace VelvoBex.Utilities
                                    time.Hour, time.Minute, time.Second);
 
             // Combine both the date and time so the times between are accurately calculated.
-            TimeSpan ts = combine - DateTime.Parse(AMI_TIME_BASE);
+            TimeSpan ts = combine - DateTime.Parse(AMI_TIME_BASE, CultureInfo.InvariantCulture);
             // Casting to int truncates any fraction. Dates far enough from the base overflow the
             // int range.
             retVal = (int) ts.TotalSeconds;
@@ -40,7 +41,7 @@ namespace VelvoBex.Utilities
         {
             // The result has an unspecified kind, so callers must know whether the seconds were
             // counted in UTC or local time.
-            DateTime t = DateTime.Parse(AMI_TIME_BASE);
+            DateTime t = DateTime.Parse(AMI_TIME_BASE, CultureInfo.InvariantCulture);
             DateTime o = t.AddSeconds(time_span);
             return o;
         }
