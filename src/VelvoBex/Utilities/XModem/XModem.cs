@@ -100,14 +100,19 @@ namespace VelvoBex.Utilities.XModem
 			int retry = 0;
 		    double counter = 0.0;
             byte xm_nak = 0x15;
+			bool replied = true;
 			writeByte(NAK);
 			// Only one pass: any byte other than EOT or a double CAN ends with a triple CAN and
 			// returns null, even after a good SOH block.
 			while (retry < 1)
 			{
 				++retry;
-				flushinput ();
-				writeByte (xm_nak);
+				if (!replied)
+				{
+					flushinput ();
+					writeByte (xm_nak);
+				}
+				replied = false;
 				try {
 					 c = devSerialOps.ReadByte();
 				} catch { continue; }
@@ -132,6 +137,7 @@ namespace VelvoBex.Utilities.XModem
 								ar.Add(xbuff[i]);
 						}
 						writeByte(ACK);
+						replied = true;
                         double temp = 128;
                         temp /= 1024;
                         counter += temp;
