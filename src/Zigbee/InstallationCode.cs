@@ -59,8 +59,8 @@ namespace Zigbee
             }
 
             // Maps the text length to the bare byte count through the shared index. A 20-character
-            // string gives index 1, which selects 8 bytes. Only those first 16 characters are
-            // parsed here, and the trailing CRC characters are ignored.
+            // string gives index 1, which selects 8 bytes. Those first 16 characters are parsed
+            // here as the code bytes, and the trailing CRC characters are read below.
             InstallCode = new byte[VALID_INSTALLATION_CODE_MINUS_CRC_BYTE_LENGTHS[VALID_INSTALLATION_CODE_STRING_LENGTHS.IndexOf(installCode.Length)]];
             for (int i = 0; i < InstallCode.Length; i++)
             {
@@ -71,9 +71,10 @@ namespace Zigbee
                 InstallCode[InstallCode.Length - i - 1] = tempByte;
             }
             Array.Reverse(InstallCode);
-            // Crc is computed from the code itself rather than read from the string. As a result,
-            // the check at line 62 always passes for this overload.
-            Crc = calculateCrc(InstallCode);
+            // Crc is read from the trailing four characters of the string, low byte first.
+            int crcOffset = InstallCode.Length * 2;
+            Crc = (UInt16) (Int32.Parse(installCode.Substring(crcOffset, 2), NumberStyles.HexNumber)
+                + Int32.Parse(installCode.Substring(crcOffset + 2, 2), NumberStyles.HexNumber) * 256);
 
             if (!isCrcValid())
             {
