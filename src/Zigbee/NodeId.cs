@@ -96,9 +96,8 @@ namespace Zigbee
 
         public override int GetHashCode()
         {
-            // The hash is reference-based, so equal NodeIds can hash differently and will not
-            // reliably match as dictionary or set keys.
-            return base.GetHashCode();
+            // The hash is built from the address value, so equal NodeIds hash alike.
+            return getValue();
         }
 
         public byte[] ByteValue
