@@ -109,7 +109,7 @@ namespace Zigbee
                 /// clear.
                 /// </summary>
                 public const byte UART = 0x00 << 6;
-                public const byte SPI = 0x01 << 5;
+                public const byte SPI = 0x01 << 6;
             };
             #endregion
 
