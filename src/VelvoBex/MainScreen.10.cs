@@ -71,7 +71,7 @@ namespace VelvoBex
 
                         deviceId = new EUI64(zgEui64.Text);
                         endpoint = (int)zgEndpoint.Value;
-                        clusterId = new ClusterId((short)zgClusterID.Value);
+                        clusterId = new ClusterId((short)(int)zgClusterID.Value);
                         // Cluster type is 1 when the client box is checked and 0 otherwise, the
                         // same byte the discovered-device path takes from the list item.
                         clusterType = zgClient.Checked ? (byte)1 : (byte)0;
