@@ -331,7 +331,7 @@ namespace VelvoBex
                     // An event at criticality 7 or above cannot be opted out of. This is the same
                     // threshold that lights the red LED. The handler returns before the flag or
                     // any frame changes.
-                    if (drlcEvent.CriticalityLevel >= 7)
+                    if (drlcEvent != null && drlcEvent.CriticalityLevel >= 7)
                     {
                         MessageBox.Show("Cannot opt-out of an event with criticality level: " + getCriticality(drlcEvent.CriticalityLevel) + ".", "Opt-out Unavailable", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
