@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Zigbee
 {
@@ -16,7 +17,7 @@ namespace Zigbee
         /// <summary>
         /// Holds the epoch itself, not the current time; parsed once when the class loads.
         /// </summary>
-        public static DateTime AMI_NOW = DateTime.Parse(AMI_TIME_BASE);
+        public static DateTime AMI_NOW = DateTime.Parse(AMI_TIME_BASE, CultureInfo.InvariantCulture);
 
         /// <summary>
         /// Fractional seconds are truncated by the cast. Example: 1 Jan 2000 00:01:30.9 gives 90.
@@ -26,9 +27,9 @@ namespace Zigbee
         {
             Int32 rtn = 0;
 
-            // DateTime.Parse uses the current culture and yields Kind Unspecified, so no time zone
+            // DateTime.Parse with the invariant culture yields Kind Unspecified, so no time zone
             // shift is applied here.
-            DateTime amiTimeBase = DateTime.Parse(AMI_TIME_BASE);
+            DateTime amiTimeBase = DateTime.Parse(AMI_TIME_BASE, CultureInfo.InvariantCulture);
             rtn = (Int32)(dateTime - amiTimeBase).TotalSeconds;
 
             return rtn;
@@ -38,7 +39,7 @@ namespace Zigbee
         /// </summary>
         public static DateTime getDateTimeForAMITimeSpan(Int32 time_span)
         {
-            DateTime amiTimeBase = DateTime.Parse(AMI_TIME_BASE);
+            DateTime amiTimeBase = DateTime.Parse(AMI_TIME_BASE, CultureInfo.InvariantCulture);
             DateTime rtn = amiTimeBase.AddSeconds(time_span);
 
             return rtn;
