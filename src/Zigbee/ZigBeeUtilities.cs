@@ -70,6 +70,11 @@ namespace Zigbee
                     // array.
                     bytes = new byte[0];
                     break;
+                 }catch (System.ArgumentException)
+                 {
+                    // A minus sign in a pair is refused the same way.
+                    bytes = new byte[0];
+                    break;
                  }//end try catch
                  
              }//end for
