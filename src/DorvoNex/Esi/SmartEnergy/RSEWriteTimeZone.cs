@@ -3,8 +3,7 @@ using System;
 namespace DorvoNex.Esi.SmartEnergy
 {
     /// <summary>
-    /// Time-zone command with a 16-byte payload. DSTStart and DSTEnd are held in its first eight
-    /// bytes.
+    /// Time-zone command with a 16-byte payload: DSTStart, DSTEnd, TimeZone and DSTShift.
     /// </summary>
     public class RSEWriteTimeZone : AbstractRSECommand
     {
@@ -56,6 +55,14 @@ namespace DorvoNex.Esi.SmartEnergy
             payload[pos++] = (byte)(((dSTEnd) >> 8) & 0xFF);
             payload[pos++] = (byte)(((dSTEnd) >> 16) & 0xFF);
             payload[pos++] = (byte)(((dSTEnd) >> 24) & 0xFF);
+            payload[pos++] = (byte)(((timeZone) & (0xFF)));
+            payload[pos++] = (byte)(((timeZone) >> 8) & 0xFF);
+            payload[pos++] = (byte)(((timeZone) >> 16) & 0xFF);
+            payload[pos++] = (byte)(((timeZone) >> 24) & 0xFF);
+            payload[pos++] = (byte)(((dSTShift) & (0xFF)));
+            payload[pos++] = (byte)(((dSTShift) >> 8) & 0xFF);
+            payload[pos++] = (byte)(((dSTShift) >> 16) & 0xFF);
+            payload[pos++] = (byte)(((dSTShift) >> 24) & 0xFF);
         }
 
         protected override void parse()
@@ -79,6 +86,16 @@ namespace DorvoNex.Esi.SmartEnergy
             dSTEnd += ((payload[pos++] & 0xFF) << 8);
             dSTEnd += ((payload[pos++] & 0xFF) << 16);
             dSTEnd += ((payload[pos++] & 0xFF) << 24);
+            timeZone = 0;
+            timeZone += (payload[pos++] & 0xFF);
+            timeZone += ((payload[pos++] & 0xFF) << 8);
+            timeZone += ((payload[pos++] & 0xFF) << 16);
+            timeZone += ((payload[pos++] & 0xFF) << 24);
+            dSTShift = 0;
+            dSTShift += (payload[pos++] & 0xFF);
+            dSTShift += ((payload[pos++] & 0xFF) << 8);
+            dSTShift += ((payload[pos++] & 0xFF) << 16);
+            dSTShift += ((payload[pos++] & 0xFF) << 24);
         }
 
         public int TimeZone
