@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using DorvoNex;
+using DorvoNex.Devices.Bootload;
 using DorvoNex.Devices.Diagnostic;
+using DorvoNex.Devices.SmartEnergy;
+using DorvoNex.Devices.ZCLGeneral;
 using DorvoNex.Devices.ZigbeeNetwork;
 using VelvoBex.Frames.ZigBee;
 using Xunit;
@@ -132,6 +135,62 @@ namespace VelvoBex.Tests
         }
 
         [Fact]
+        public void GetBytes_EmptyDataBlockValueAndAttributeList()
+        {
+            // The payload length byte counts the fixed header alone.
+            Assert.Equal(0x19, new RSEImageBlockResponse { Data = new byte[0] }.getBytes()[3]);
+            Assert.Equal(0x11, new RSEAttributeWrite { Attributevalue = new byte[0] }.getBytes()[3]);
+            Assert.Equal(0x0F, new RSEAttributeRequest { Attributes = new List<AttributeId>() }.getBytes()[3]);
+        }
+
+        [Fact]
+        public void AttributeRequest_IdsSurviveTheWire()
+        {
+            var request = new RSEAttributeRequest
+            {
+                ClusterId = new ClusterId((short)0x0702),
+                Attributes = new List<AttributeId> { new AttributeId((short)0x0300), new AttributeId((short)0x0301) }
+            };
+            byte[] frame = request.getBytes();
+            Assert.Equal(0x13, frame[3]);
+
+            var parsed = Assert.IsType<RSEAttributeRequest>(Assert.Single(Parse(frame)));
+            Assert.Equal(new short[] { 0x0300, 0x0301 }, parsed.Attributes.Select(a => a.getValue()));
+        }
+
+        [Fact]
+        public void Parser_LengthByteLargerThanTheBytesLeft()
+        {
+            byte[] price = new byte[38];
+            price[37] = 5;
+            var p = Assert.IsType<RSEPriceEventReceived>(Assert.Single(Parse(Frame(0xFE, 0x03, 0x26, price))));
+            Assert.Equal("", p.RateLabel);
+
+            byte[] message = new byte[14];
+            message[11] = 5;
+            message[12] = (byte)'H';
+            message[13] = (byte)'i';
+            var m = Assert.IsType<RSEMessageDisplayStart>(Assert.Single(Parse(Frame(0xFE, 0x03, 0x10, message))));
+            Assert.Equal("Hi", m.Message);
+        }
+
+        [Fact]
+        public void EsiFrames_CarryEveryField()
+        {
+            var info = new DorvoNex.Esi.ZigBeeNetwork.RSEESIInformationResponse { Channel = 15, RadioPower = 3, BoostMode = true, PermitJoinTime = 60 };
+            byte[] frame = info.getBytes();
+            Assert.Equal(new byte[] { 0x0F, 0x03, 0x01, 0x3C }, frame.Skip(4 + 54).Take(4));
+            var parsed = Assert.IsType<DorvoNex.Esi.ZigBeeNetwork.RSEESIInformationResponse>(Assert.Single(Parse(frame)));
+            Assert.Equal(3, parsed.RadioPower);
+            Assert.True(parsed.BoostMode);
+            Assert.Equal(60, parsed.PermitJoinTime);
+
+            // Start time sits at offsets 5 to 8, so the duration follows at 9.
+            var start = new DorvoNex.Esi.SmartEnergy.RSEMessageDisplayStart { MessageId = 0x01020304, MessageControl = 5, Duration = 0x1234 };
+            Assert.Equal(new byte[] { 0x34, 0x12 }, start.getBytes().Skip(4 + 9).Take(2));
+        }
+
+        [Fact]
         public void InstallationCode_CrcCheck()
         {
             // 16-byte code followed by its CRC (0xB5C3), low byte first.
@@ -142,6 +201,9 @@ namespace VelvoBex.Tests
 
             code[3] ^= 0x01;
             Assert.Throws<ArgumentException>(() => new InstallationCode(code));
+
+            Assert.Equal(0xB5C3, new InstallationCode("83FED3407A939723A5C639B26916D505C3B5").Crc);
+            Assert.Throws<ArgumentException>(() => new InstallationCode("83FED3407A939723A5C639B26916D505C3B6"));
         }
 
         [Fact]
