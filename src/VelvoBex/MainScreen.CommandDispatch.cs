@@ -270,11 +270,11 @@ namespace VelvoBex
                 detectedRseEsi((DorvoNex.Esi.ZigBeeNetwork.RSEFirmwareInformationResponse)command);
             }
         }
-        private Boolean bc;
+        private Boolean applicationUploadQueueEnable;
         public Boolean ApplicationUploadQueueEnable
         {
-            get { return bc; }
-            set { bc = value; }
+            get { return applicationUploadQueueEnable; }
+            set { applicationUploadQueueEnable = value; }
         }
         /// <summary>
         /// Frames are queued only while ApplicationUploadQueueEnable is true, so frames that arrive

@@ -218,7 +218,7 @@ namespace VelvoBex
                     // The shared formatting object is changed in place only for this call, so its
                     // Multiplier must be put back afterwards. Other users of QuickDemoFormatting
                     // would otherwise see the scaled value.
-                    int oldPower = QuickDemoFormatting.Multiplier;
+                    int oldMultiplier = QuickDemoFormatting.Multiplier;
                     // A positive multiplier is scaled by 1000; for example, 2 becomes 2000. Zero
                     // or a negative multiplier is replaced by 1000.
                     if (QuickDemoFormatting.Multiplier > 0)
@@ -232,7 +232,7 @@ namespace VelvoBex
                     thermostatInstantDemand.Text = formatMeteringValue((ulong)Zigbee.ZigBeeUtilities.byteArrayToInt(ar.Attributevalue), 1, QuickDemoFormatting);
                     // This restores the multiplier saved before scaling. If formatMeteringValue
                     // throws, this line is skipped and the scaled value stays in place.
-                    QuickDemoFormatting.Multiplier = oldPower;
+                    QuickDemoFormatting.Multiplier = oldMultiplier;
                 }
             }
             thermostatInstantDemand.Show();
@@ -776,14 +776,14 @@ namespace VelvoBex
 
                 // The defaults are used only when the matching "auto" box is checked. In that case
                 // the option bit tells the module to pick the value itself.
-                Zigbee.EPanId b = new Zigbee.EPanId(DEFAULT_EXTENDED_PAN_ID);
-                Zigbee.PanId c = new Zigbee.PanId(DEFAULT_PAN_ID);
+                Zigbee.EPanId extendedPan = new Zigbee.EPanId(DEFAULT_EXTENDED_PAN_ID);
+                Zigbee.PanId shortPan = new Zigbee.PanId(DEFAULT_PAN_ID);
 
-                int Options = 0;
+                int autoOptions = 0;
 
                 if (autoXPANID.Checked)
                 {
-                    Options |= (int)Zigbee.ScanandJoinOptions.ConstantValue.XPANID;
+                    autoOptions |= (int)Zigbee.ScanandJoinOptions.ConstantValue.XPANID;
                 }
                 else
                 {
@@ -797,13 +797,13 @@ namespace VelvoBex
                     }
                     else
                     {
-                        b = new Zigbee.EPanId(extendedPanId.Text.ToUpper());
+                        extendedPan = new Zigbee.EPanId(extendedPanId.Text.ToUpper());
                     }
                 }
 
                 if (autoShortPANID.Checked)
                 {
-                    Options |= (int)Zigbee.ScanandJoinOptions.ConstantValue.SPANID;
+                    autoOptions |= (int)Zigbee.ScanandJoinOptions.ConstantValue.SPANID;
                 }
                 else
                 {
@@ -817,13 +817,13 @@ namespace VelvoBex
                     }
                     else
                     {
-                        c = new Zigbee.PanId(shortPanId.Text.ToUpper());
+                        shortPan = new Zigbee.PanId(shortPanId.Text.ToUpper());
                     }
                 }
 
                 if (autojoinEnable.Checked)
                 {
-                    Options |= (int)Zigbee.ScanandJoinOptions.ConstantValue.AUTOJOIN;
+                    autoOptions |= (int)Zigbee.ScanandJoinOptions.ConstantValue.AUTOJOIN;
                 }
 
                 int j = 0;
@@ -855,13 +855,13 @@ namespace VelvoBex
                     return;
                 }
 
-                Zigbee.ChannelMask a = new Zigbee.ChannelMask(channelArray);
+                Zigbee.ChannelMask channelMask = new Zigbee.ChannelMask(channelArray);
 
                 DorvoNex.Devices.ZigbeeNetwork.RSEScanandJoin sj = new DorvoNex.Devices.ZigbeeNetwork.RSEScanandJoin();
-                sj.ChannelMask = a.IntValue;
-                sj.AutoOptions = (byte)Options;
-                sj.PanId = c;
-                sj.ExtendedPanId = b;
+                sj.ChannelMask = channelMask.IntValue;
+                sj.AutoOptions = (byte)autoOptions;
+                sj.PanId = shortPan;
+                sj.ExtendedPanId = extendedPan;
 
                 deviceSerialOperations.enqueueCommand(sj);
 

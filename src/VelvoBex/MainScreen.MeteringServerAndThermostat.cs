@@ -812,7 +812,7 @@ namespace VelvoBex
             {
                 int writeControl = buildWriteControlForThermostatSettings();
                 
-                double localTempCalputValue = (double)localTemperatureCalibration.Value;
+                double localTempCalValue = (double)localTemperatureCalibration.Value;
                 double occCoolSPValue = (double)occupiedCoolingSetpoint.Value;
                 double occHeatSPValue = (double)occupiedHeatingSetpoint.Value;
                 double unoccCoolSPValue = (double)unoccupiedCoolingSetpoint.Value;
@@ -825,7 +825,7 @@ namespace VelvoBex
 
                 // Local calibration and deadband are scaled by 10, and setpoints and limits by
                 // 100, then truncated toward zero. For example 21.57 gives 2157 and 1.25 gives 12.
-                localTempCalputValue = (int)(localTempCalputValue * 10);
+                localTempCalValue = (int)(localTempCalValue * 10);
                 occCoolSPValue = (int)(occCoolSPValue * 100);
                 occHeatSPValue = (int)(occHeatSPValue * 100);
                 unoccCoolSPValue = (int)(unoccCoolSPValue * 100);

@@ -687,7 +687,7 @@ namespace VelvoBex {
                 smAttributeResponseEntries.Columns.Add(zclDataType);
                 smAttributeResponseEntries.Columns.Add(value);
             }
-            smAttributeResponseEntries.DataSource = meteringAttributeList.getList();
+            smAttributeResponseEntries.DataSource = meteringAttributeResponseList.getList();
             scrollToMeteringAttributeResponseBottom();
         }
 
@@ -707,7 +707,7 @@ namespace VelvoBex {
                 // requests, so only responses of that type are listed.
                 byte clusterType = 0;
                 if (ar.NodeId.Equals(nodeId) && ar.Eui64.Equals(eui64) && ar.Endpoint == endpoint && ar.ClusterType == clusterType) {
-                    meteringAttributeList.Add(ar);
+                    meteringAttributeResponseList.Add(ar);
                     scrollToMeteringAttributeResponseBottom();
                 }
             }
@@ -757,8 +757,8 @@ namespace VelvoBex {
         // Clear the Metering Attribute Response Data Grid View
         private void clearMeteringAttributeResponse_Click(object sender, EventArgs e) {
             // After the list is cleared, rebinding the data source empties the grid.
-            meteringAttributeList.Clear();
-            smAttributeResponseEntries.DataSource = meteringAttributeList.getList();
+            meteringAttributeResponseList.Clear();
+            smAttributeResponseEntries.DataSource = meteringAttributeResponseList.getList();
         }
     }
 }

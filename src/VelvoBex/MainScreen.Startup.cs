@@ -107,7 +107,7 @@ namespace VelvoBex
             this.priceCachedEventList = new PriceCachedEventList();
 
             this.discoveredMeterResponseList = new DeviceDiscoveryResponseList();
-            this.meteringAttributeList = new MeteringAttributeResponseList();
+            this.meteringAttributeResponseList = new MeteringAttributeResponseList();
 
 			this.customMessageReceivedList = new CustomMessageReceivedList();
 

@@ -284,7 +284,7 @@ namespace VelvoBex
 
         private DeviceDiscoveryResponseList discoveredMeterResponseList;
 
-        private MeteringAttributeResponseList meteringAttributeList;
+        private MeteringAttributeResponseList meteringAttributeResponseList;
         private NetworkBeaconResponseList networkBeaconResponseList;
         #endregion Lists
         #region Queues

@@ -457,14 +457,14 @@ namespace VelvoBex
         }
         #region Quick Demo
 
-        private Formatting bd;
+        private Formatting quickDemoFormatting;
         /// <summary>
         /// Null when no quick demo join is active; the IHD setters treat null as "N/A".
         /// </summary>
         private Formatting QuickDemoFormatting
         {
-            get { return bd; }
-            set { bd = value; }
+            get { return quickDemoFormatting; }
+            set { quickDemoFormatting = value; }
         }
         private RSEAttributeRequest getQuickDemoFormattingRequestFrame()
         {

@@ -399,8 +399,8 @@ namespace VelvoBex {
                     bes.ManufacturerCode = 4250;
                     bes.ImageType = ber.ImageType;
                     bes.FileVersion = ber.FileVersion;
-                    bes.CurrentTime = TimeUtilities.AMI_NOW;
-                    bes.UpgradeTime = TimeUtilities.AMI_NOW;
+                    bes.CurrentTime = TimeUtilities.AMI_EPOCH;
+                    bes.UpgradeTime = TimeUtilities.AMI_EPOCH;
                     ms.deviceSerialOperations.enqueueCommand(bes);
                     imageComplete = true;
                     worker.ReportProgress(95);

@@ -17,7 +17,7 @@ namespace Zigbee
         /// <summary>
         /// Holds the epoch itself, not the current time; parsed once when the class loads.
         /// </summary>
-        public static DateTime AMI_NOW = DateTime.Parse(AMI_TIME_BASE, CultureInfo.InvariantCulture);
+        public static DateTime AMI_EPOCH = DateTime.Parse(AMI_TIME_BASE, CultureInfo.InvariantCulture);
 
         /// <summary>
         /// Fractional seconds are truncated by the cast. Example: 1 Jan 2000 00:01:30.9 gives 90.

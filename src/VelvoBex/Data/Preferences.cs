@@ -36,7 +36,7 @@ namespace VelvoBex.Data
         private const bool INCOMING_ASCII_DISPLAY_DEFAULT = false;
         private const bool OUTGOING_ASCII_DISPLAY_DEFAULT = false;
         private const bool FAHRENHEIT_DISPLAY_DEFAULT = true;
-        private const bool DEVELOPER = false;
+        private const bool DEVELOPER_DEFAULT = false;
 
 
 
@@ -136,7 +136,7 @@ namespace VelvoBex.Data
             EnableIncomingASCIIDisplay = INCOMING_ASCII_DISPLAY_DEFAULT;
             EnableOutgoingASCIIDisplay = OUTGOING_ASCII_DISPLAY_DEFAULT;
             EnableFahrenheitDisplay = FAHRENHEIT_DISPLAY_DEFAULT;
-            EnableDeveloper = DEVELOPER;
+            EnableDeveloper = DEVELOPER_DEFAULT;
         }
 
         public void writeToFile()
