@@ -84,7 +84,7 @@ public class RSESerialParser
         // and Esi-side command families.
         switch (cc.startOfFrame)
         {
-            case 0xFE:
+            case AbstractRSECommand.DEVICES_START_OF_FRAME:
 
                 switch (cc.primaryHeader)
                 {
@@ -457,7 +457,7 @@ public class RSESerialParser
                 break;
             // The 0xFF family uses the Esi namespaces. Class names that repeat the 0xFE side refer
             // to different types.
-            case 0xFF:
+            case AbstractRSECommand.ESI_START_OF_FRAME:
 
                 switch (cc.primaryHeader)
                 {
@@ -831,7 +831,7 @@ public class RSESerialParser
             // noise or a dropped frame.
             if (!cc.startOfFrameReceived)
             {
-                if (0xFE == b || 0xFF == b)
+                if (AbstractRSECommand.DEVICES_START_OF_FRAME == b || AbstractRSECommand.ESI_START_OF_FRAME == b)
                 {
                     cc.startOfFrameReceived = true;
                     cc.index = 0;

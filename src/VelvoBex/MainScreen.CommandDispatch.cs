@@ -312,12 +312,12 @@ namespace VelvoBex
             // everything before line 100 is removed and the count is reset to 200, so the trim
             // happens again only after about 100 more appends.
             incoming_data_line_count++;
-            if (incoming_data_line_count > 300)
+            if (incoming_data_line_count > INCOMING_DATA_LINE_LIMIT)
             {
-                incoming_data_line_count = 200;
+                incoming_data_line_count = INCOMING_DATA_LINE_RESET;
                 // When an ASCII line was added, each append adds two lines, so line 100 is earlier
                 // in time than a count of 100 would suggest.
-                int first_visible_char_index = IncomingDataTextBox.GetFirstCharIndexFromLine(100);
+                int first_visible_char_index = IncomingDataTextBox.GetFirstCharIndexFromLine(INCOMING_DATA_LINE_CUTOFF_INDEX);
                 String st = IncomingDataTextBox.Text;
                 String new_text = st.Substring(first_visible_char_index);
                 IncomingDataTextBox.Clear();
@@ -367,10 +367,10 @@ namespace VelvoBex
             outgoing_data_line_count++;
             // Same trim rule as the incoming box: when the count passes 300, text before line 100
             // is cut and the count is reset to 200.
-            if (outgoing_data_line_count > 300)
+            if (outgoing_data_line_count > OUTGOING_DATA_LINE_LIMIT)
             {
-                outgoing_data_line_count = 200;
-                int first_visible_char_index = OutgoingDataTextBox.GetFirstCharIndexFromLine(100);
+                outgoing_data_line_count = OUTGOING_DATA_LINE_RESET;
+                int first_visible_char_index = OutgoingDataTextBox.GetFirstCharIndexFromLine(OUTGOING_DATA_LINE_CUTOFF_INDEX);
                 String st = OutgoingDataTextBox.Text;
                 String new_text = st.Substring(first_visible_char_index);
                 OutgoingDataTextBox.Clear();
@@ -420,8 +420,8 @@ namespace VelvoBex
             // should be above 300 or the trim will happen on every call.
             if (log_line_count > LOGGING_LINE_LIMIT)
             {
-                log_line_count = 300;
-                int first_visible_char_index = lw.logTextBox.GetFirstCharIndexFromLine(100);
+                log_line_count = LOGGING_LINE_RESET;
+                int first_visible_char_index = lw.logTextBox.GetFirstCharIndexFromLine(LOGGING_LINE_CUTOFF_INDEX);
                 String st = lw.logTextBox.Text;
                 String new_text = st.Substring(first_visible_char_index);
                 lw.logTextBox.Clear();
@@ -443,8 +443,8 @@ namespace VelvoBex
             log_line_count++;
             if (log_line_count > LOGGING_LINE_LIMIT)
             {
-                log_line_count = 300;
-                int first_visible_char_index = lw.logTextBox.GetFirstCharIndexFromLine(100);
+                log_line_count = LOGGING_LINE_RESET;
+                int first_visible_char_index = lw.logTextBox.GetFirstCharIndexFromLine(LOGGING_LINE_CUTOFF_INDEX);
                 String st = lw.logTextBox.Text;
                 String new_text = st.Substring(first_visible_char_index);
                 lw.logTextBox.Clear();
@@ -680,16 +680,16 @@ namespace VelvoBex
                 
             // Supported means exactly major 1 and minor 11 with build 6 or higher. For example,
             // 1.11.6 and 1.11.9 pass, while 1.12.0 fails.
-            isFirmwareSupported = mir.BuildFirmwareVersion >= 6 &&
-                        mir.MinorFirmwareVersion == 11 &&
-                        mir.MajorFirmwareVersion == 1;
+            isFirmwareSupported = mir.BuildFirmwareVersion >= BUILD_FIRMWARE_VERSION &&
+                        mir.MinorFirmwareVersion == MINOR_FIRMWARE_VERSION &&
+                        mir.MajorFirmwareVersion == MAJOR_FIRMWARE_VERSION;
             // Upgradable means major 1, minor 11 or higher, and build 5 or higher. For example,
             // 1.12.7 and 1.11.5 can be upgraded, while 1.11.4 and 1.10.9 get the
             // incompatible-firmware message.
-            isFirmwareAnUpgrade = (mir.BuildFirmwareVersion >= 5 &&
-                        mir.MinorFirmwareVersion >= 11 &&
-                        mir.MajorFirmwareVersion == 1);
-            expectedFirmware = "v" + 1 + "." + 11 + "." + 6;
+            isFirmwareAnUpgrade = (mir.BuildFirmwareVersion >= BUILD_UPGRADE_SUPPORTED_VERSION &&
+                        mir.MinorFirmwareVersion >= MINOR_UPGRADE_SUPPORTED_VERSION &&
+                        mir.MajorFirmwareVersion == MAJOR_UPGRADE_SUPPORTED_VERSION);
+            expectedFirmware = "v" + MAJOR_FIRMWARE_VERSION + "." + MINOR_FIRMWARE_VERSION + "." + BUILD_FIRMWARE_VERSION;
             incompatibleFirmware = "v" + mir.MajorFirmwareVersion + "." + mir.MinorFirmwareVersion + "." + mir.BuildFirmwareVersion;
             DialogResult result = DialogResult.No;
             if (!isFirmwareSupported)

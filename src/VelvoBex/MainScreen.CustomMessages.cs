@@ -720,7 +720,7 @@ namespace VelvoBex
             {
                 // A status of 1 is the only state in which a scan is allowed. Any other value
                 // stops the command.
-                if (NetworkStatus.Status != 1)
+                if (NetworkStatus.Status != Zigbee.RSEEnumerations.NetworkStatus.NETWORK_DOWN)
                 {
                     MessageBox.Show("Command has not been issued. Network Discovery Requests " +
                         "may only be issued prior to joining a network. Please issue a leave " +
@@ -734,7 +734,7 @@ namespace VelvoBex
                     // collection, not by name. Index i maps to bit i of the mask, so reordering
                     // the controls changes which channels are scanned. More than 16 checkboxes
                     // would overflow the array.
-                    bool[] channels = new bool[16];
+                    bool[] channels = new bool[Zigbee.ChannelMask.INPUT_LENGTH];
 
                     bool chanSelected = false;
                     foreach (Control c in dChannelCheck.Controls)

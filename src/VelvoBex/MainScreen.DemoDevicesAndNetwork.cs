@@ -830,7 +830,7 @@ namespace VelvoBex
                 // Each checked box fills the next slot in the order the boxes appear in
                 // channelCheck.Controls, so the control order decides which bit maps to which
                 // channel. More than 16 checkboxes would overrun the array.
-                bool[] channelArray = new bool[16];
+                bool[] channelArray = new bool[Zigbee.ChannelMask.INPUT_LENGTH];
                 bool atLeastOneChecked = false;
 
                 foreach (Control ctrl in channelCheck.Controls)

@@ -228,7 +228,7 @@ namespace VelvoBex
                 {
                     if (ar.AttributeId.equalTo(METER_FORMATTING_DEVICE_TYPE_ATTRIBUTE_ID))
                     {
-                        if (ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
+                        if (ar.ZCLStatus == RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                         {
                             mdtSupported.Checked = true;
                             smMeteringDeviceType.Text = getMeteringDeviceType(ZigBeeUtilities.byteArrayToInt(ar.Attributevalue)) +
@@ -242,7 +242,7 @@ namespace VelvoBex
                     }
                     if (ar.AttributeId.equalTo(METER_FORMATTING_UNIT_OF_MEASURE_ATTRIBUTE_ID))
                     {
-                        if (ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
+                        if (ar.ZCLStatus == RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                         {
                             uomSupported.Checked = true;
                             smUnitOfMeasure.Text = getUnitOfMeasure(ZigBeeUtilities.byteArrayToInt(ar.Attributevalue));
@@ -255,7 +255,7 @@ namespace VelvoBex
                     }
                     if (ar.AttributeId.equalTo(METER_FORMATTING_MULTIPLIER_ATTRIBUTE_ID))
                     {
-                        if (ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
+                        if (ar.ZCLStatus == RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                         {
                             multiSupported.Checked = true;
                             smMultiplier.Text = ZigBeeUtilities.byteArrayToMsbString(ar.Attributevalue);
@@ -268,7 +268,7 @@ namespace VelvoBex
                     }
                     if (ar.AttributeId.equalTo(METER_FORMATTING_DIVISOR_ATTRIBUTE_ID))
                     {
-                        if (ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
+                        if (ar.ZCLStatus == RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                         {
                             diviSupported.Checked = true;
                             smDivisor.Text = ZigBeeUtilities.byteArrayToMsbString(ar.Attributevalue);
@@ -281,7 +281,7 @@ namespace VelvoBex
                     }
                     if (ar.AttributeId.equalTo(METER_FORMATTING_SUMMATION_ATTRIBUTE_ID))
                     {
-                        if (ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
+                        if (ar.ZCLStatus == RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                         {
                             sumSupported.Checked = true;
                             int temp = ZigBeeUtilities.byteArrayToInt(ar.Attributevalue);
@@ -312,7 +312,7 @@ namespace VelvoBex
                     }
                     if (ar.AttributeId.equalTo(METER_FORMATTING_DEMAND_ATTRIBUTE_ID))
                     {
-                        if (ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
+                        if (ar.ZCLStatus == RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                         {
                             demSupported.Checked = true;
                             int temp = ZigBeeUtilities.byteArrayToInt(ar.Attributevalue);
@@ -337,7 +337,7 @@ namespace VelvoBex
                     }
                     if (ar.AttributeId.equalTo(METER_FORMATTING_HISTORICAL_CONSUMPTION_ATTRIBUTE_ID))
                     {
-                        if (ar.ZCLStatus == (int)RSEDeviceZCLStatusTypes.RSEZCLSuccess)
+                        if (ar.ZCLStatus == RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                         {
                             hisSupported.Checked = true;
                             int temp = ZigBeeUtilities.byteArrayToInt(ar.Attributevalue);
@@ -526,7 +526,7 @@ namespace VelvoBex
                 aw.ClusterType = 0; // 0 = Clientto server attribute, 1 = Server to client attribute
                 aw.Endpoint = 0x0B;
                 aw.AttributeId = new AttributeId(0x0000);
-                aw.ZCLDataType = 0x25;
+                aw.ZCLDataType = ZclDataTypes.UINT48;
                 // The control value is cast to int before encoding. A value above int.MaxValue
                 // would overflow.
                 aw.Attributevalue = ZigBeeUtilities.intToZclByteArray((int)msCurrentSummationDelivered.Value, aw.ZCLDataType);
@@ -571,7 +571,7 @@ namespace VelvoBex
                 aw.ClusterType = 0; // 0 = Client to server attribute, 1 = Server to client attribute
                 aw.Endpoint = 0x0B;
                 aw.AttributeId = new AttributeId(0x0400);
-                aw.ZCLDataType = 0x2A;
+                aw.ZCLDataType = ZclDataTypes.INT24;
                 // The historical consumption attribute here is written with the instantaneous
                 // demand control's value.
                 aw.Attributevalue = ZigBeeUtilities.intToZclByteArray((int)msInstantaneousDemand.Value, aw.ZCLDataType);
@@ -669,7 +669,7 @@ namespace VelvoBex
                 aw.ClusterType = 0; // 0 = Client to server attribute, 1 = Server to client attribute
                 aw.Endpoint = 0x0B;
                 aw.AttributeId = new AttributeId(METER_FORMATTING_UNIT_OF_MEASURE_ATTRIBUTE_ID);
-                aw.ZCLDataType = 0x30;
+                aw.ZCLDataType = ZclDataTypes.ENUM_8_BIT;
                 aw.Attributevalue = ZigBeeUtilities.intToZclByteArray(((UnitOfMeasure)meteringServerUnitOfMeasure.SelectedItem).Value, aw.ZCLDataType);
                 deviceSerialOperations.enqueueCommand(aw);
                 /* Multiplier */
@@ -680,7 +680,7 @@ namespace VelvoBex
                 aw.ClusterType = 0; // 0 = Client to server attribute, 1 = Server to client attribute
                 aw.Endpoint = 0x0B;
                 aw.AttributeId = new AttributeId(METER_FORMATTING_MULTIPLIER_ATTRIBUTE_ID);
-                aw.ZCLDataType = 0x22;
+                aw.ZCLDataType = ZclDataTypes.UINT24;
                 aw.Attributevalue = ZigBeeUtilities.intToZclByteArray((int)meteringServerMultiplier.Value, aw.ZCLDataType);
                 deviceSerialOperations.enqueueCommand(aw);
                 /* Divisor */
@@ -691,7 +691,7 @@ namespace VelvoBex
                 aw.ClusterType = 0; // 0 = Client to server attribute, 1 = Server to client attribute
                 aw.Endpoint = 0x0B;
                 aw.AttributeId = new AttributeId(METER_FORMATTING_DIVISOR_ATTRIBUTE_ID);
-                aw.ZCLDataType = 0x22;
+                aw.ZCLDataType = ZclDataTypes.UINT24;
                 aw.Attributevalue = ZigBeeUtilities.intToZclByteArray((int)meteringServerDivisor.Value, aw.ZCLDataType);
                 deviceSerialOperations.enqueueCommand(aw);
                 /* Summation Formatting */
@@ -702,7 +702,7 @@ namespace VelvoBex
                 aw.ClusterType = 0; // 0 = Client to server attribute, 1 = Server to client attribute
                 aw.Endpoint = 0x0B;
                 aw.AttributeId = new AttributeId(METER_FORMATTING_SUMMATION_ATTRIBUTE_ID);
-                aw.ZCLDataType = 0x18;
+                aw.ZCLDataType = ZclDataTypes.BITMAP_8_BIT;
                 // Note the argument order: digits to the right come first, then digits to the
                 // left, then the suppress flag.
                 aw.Attributevalue = ZigBeeUtilities.intToZclByteArray(ZigBeeUtilities.buildFormattingBitMap((int)msSFNoDigToRight.Value, (int)msSFNoDigToLeft.Value, msSFSurpressZeros.Checked), aw.ZCLDataType);
@@ -715,7 +715,7 @@ namespace VelvoBex
                 aw.ClusterType = 0; // 0 = Client to server attribute, 1 = Server to client attribute
                 aw.Endpoint = 0x0B;
                 aw.AttributeId = new AttributeId(METER_FORMATTING_DEMAND_ATTRIBUTE_ID);
-                aw.ZCLDataType = 0x18;
+                aw.ZCLDataType = ZclDataTypes.BITMAP_8_BIT;
                 aw.Attributevalue = ZigBeeUtilities.intToZclByteArray(ZigBeeUtilities.buildFormattingBitMap((int)msDFNoDigToRight.Value, (int)msDFNoDigToLeft.Value, msDFSurpressZeros.Checked), aw.ZCLDataType);
                 deviceSerialOperations.enqueueCommand(aw);
                 /* Metering Device Type */
@@ -726,7 +726,7 @@ namespace VelvoBex
                 aw.ClusterType = 0; // 0 = Client to server attribute, 1 = Server to client attribute
                 aw.Endpoint = 0x0B;
                 aw.AttributeId = new AttributeId(METER_FORMATTING_DEVICE_TYPE_ATTRIBUTE_ID);
-                aw.ZCLDataType = 0x18;
+                aw.ZCLDataType = ZclDataTypes.BITMAP_8_BIT;
                 // The selected item must be a MeteringDeviceType. The cast throws if the combo
                 // holds anything else or nothing is selected.
                 aw.Attributevalue = ZigBeeUtilities.intToZclByteArray(((MeteringDeviceType)meteringServerDeviceType.SelectedItem).Value, aw.ZCLDataType);

@@ -75,7 +75,7 @@ namespace VelvoBex
                 awp.Endpoint = (byte)11;
 
                 awp.AttributeId = new AttributeId((Int16)512);
-                awp.ZCLDataType = (byte)24;
+                awp.ZCLDataType = ZclDataTypes.BITMAP_8_BIT;
                 // The int is turned into bytes according to ZCLDataType, so the data type must be
                 // set before this call.
                 awp.Attributevalue = Zigbee.ZigBeeUtilities.intToZclByteArray(statusValue, awp.ZCLDataType);

@@ -984,7 +984,7 @@ namespace VelvoBex
                 // The device only accepts security options before it joins a network. A
                 // NetworkStatus of 1 is the only state in which the write is sent; in any other
                 // state the user is warned and nothing is queued.
-                if (1 != NetworkStatus.Status)
+                if (Zigbee.RSEEnumerations.NetworkStatus.NETWORK_DOWN != NetworkStatus.Status)
                 {
                     #region writeSecurityOptions
 

@@ -193,7 +193,7 @@ namespace VelvoBex
             initializeThermostat();
             initializeRelay();
 
-            this.Text = "RapidSE Desktop Devices v1.11.6";
+            this.Text = RAPIDSE_TITLE + VERSION;
 
             //Developer Mode
             if (!p.EnableDeveloper)
@@ -224,7 +224,7 @@ namespace VelvoBex
 
             if (DemoMode)
             {
-                this.Text = "RapidSE Desktop Devices (Demo) v1.11.6";
+                this.Text = RAPIDSE_DEMO_TITLE + VERSION;
 
                 // The flag is forced to false so the following toggle always takes the hide
                 // branch. Demo mode therefore always starts with the data displays hidden, and the

@@ -90,7 +90,7 @@ namespace VelvoBex
                     // In hex display mode the text of a non-string type is read as hex and turned
                     // into a decimal string, so the numeric path below always parses decimal. For
                     // example, "1F" becomes "31". Text that is not valid hex throws here.
-                    if (enableZclHexDisplay.Checked && (attributeType < 65 || attributeType > 68))
+                    if (enableZclHexDisplay.Checked && (attributeType < RSEEnumerations.ZclDataTypes.OCTET_STRING || attributeType > RSEEnumerations.ZclDataTypes.LONG_CHARACTER_STRING))
                     {
                         attributeValueString = long.Parse(zgAttributeValue1.Text, NumberStyles.HexNumber).ToString();
                     }
@@ -99,13 +99,13 @@ namespace VelvoBex
                         // These data type ids are routed to the ZCL string helpers, which build
                         // the whole byte array themselves. That is why isStringAttr makes the
                         // sizing step below be skipped.
-                        if (65 == attributeType || 66 == attributeType)
+                        if (RSEEnumerations.ZclDataTypes.OCTET_STRING == attributeType || RSEEnumerations.ZclDataTypes.CHARACTER_STRING == attributeType)
                         {
                             isStringAttr = true;
 
                             attributeValueBytes = StringUtilities.stringToZclStringByteArray(zgAttributeValue1.Text);
                         }
-                        else if (67 == attributeType || 68 == attributeType)
+                        else if (RSEEnumerations.ZclDataTypes.LONG_OCTET_STRING == attributeType || RSEEnumerations.ZclDataTypes.LONG_CHARACTER_STRING == attributeType)
                         {
                             isStringAttr = true;
 
@@ -218,11 +218,11 @@ namespace VelvoBex
                     {
                         // String and long-string type ids are decoded with the matching ZCL string
                         // helper, mirroring how the write path encodes them.
-                        if (65 == ar.ZCLDataType || 66 == ar.ZCLDataType)
+                        if (RSEEnumerations.ZclDataTypes.OCTET_STRING == ar.ZCLDataType || RSEEnumerations.ZclDataTypes.CHARACTER_STRING == ar.ZCLDataType)
                         {
                             zgAttributeValue1.Text = StringUtilities.zclStringByteArrayToString(ar.Attributevalue);
                         }
-                        else if (67 == ar.ZCLDataType || 68 == ar.ZCLDataType)
+                        else if (RSEEnumerations.ZclDataTypes.LONG_OCTET_STRING == ar.ZCLDataType || RSEEnumerations.ZclDataTypes.LONG_CHARACTER_STRING == ar.ZCLDataType)
                         {
                             zgAttributeValue1.Text = StringUtilities.zclLongStringByteArrayToString(ar.Attributevalue);
                         }
@@ -259,11 +259,11 @@ namespace VelvoBex
                     }
                     else
                     {
-                        if (65 == ar.ZCLDataType || 66 == ar.ZCLDataType)
+                        if (RSEEnumerations.ZclDataTypes.OCTET_STRING == ar.ZCLDataType || RSEEnumerations.ZclDataTypes.CHARACTER_STRING == ar.ZCLDataType)
                         {
                             zgAttributeValue2.Text = StringUtilities.zclStringByteArrayToString(ar.Attributevalue);
                         }
-                        else if (67 == ar.ZCLDataType || 68 == ar.ZCLDataType)
+                        else if (RSEEnumerations.ZclDataTypes.LONG_OCTET_STRING == ar.ZCLDataType || RSEEnumerations.ZclDataTypes.LONG_CHARACTER_STRING == ar.ZCLDataType)
                         {
                             zgAttributeValue2.Text = StringUtilities.zclLongStringByteArrayToString(ar.Attributevalue);
                         }
@@ -295,11 +295,11 @@ namespace VelvoBex
                     }
                     else
                     {
-                        if (65 == ar.ZCLDataType || 66 == ar.ZCLDataType)
+                        if (RSEEnumerations.ZclDataTypes.OCTET_STRING == ar.ZCLDataType || RSEEnumerations.ZclDataTypes.CHARACTER_STRING == ar.ZCLDataType)
                         {
                             zgAttributeValue3.Text = StringUtilities.zclStringByteArrayToString(ar.Attributevalue);
                         }
-                        else if (67 == ar.ZCLDataType || 68 == ar.ZCLDataType)
+                        else if (RSEEnumerations.ZclDataTypes.LONG_OCTET_STRING == ar.ZCLDataType || RSEEnumerations.ZclDataTypes.LONG_CHARACTER_STRING == ar.ZCLDataType)
                         {
                             zgAttributeValue3.Text = StringUtilities.zclLongStringByteArrayToString(ar.Attributevalue);
                         }
@@ -331,11 +331,11 @@ namespace VelvoBex
                     }
                     else
                     {
-                        if (65 == ar.ZCLDataType || 66 == ar.ZCLDataType)
+                        if (RSEEnumerations.ZclDataTypes.OCTET_STRING == ar.ZCLDataType || RSEEnumerations.ZclDataTypes.CHARACTER_STRING == ar.ZCLDataType)
                         {
                             zgAttributeValue4.Text = StringUtilities.zclStringByteArrayToString(ar.Attributevalue);
                         }
-                        else if (67 == ar.ZCLDataType || 68 == ar.ZCLDataType)
+                        else if (RSEEnumerations.ZclDataTypes.LONG_OCTET_STRING == ar.ZCLDataType || RSEEnumerations.ZclDataTypes.LONG_CHARACTER_STRING == ar.ZCLDataType)
                         {
                             zgAttributeValue4.Text = StringUtilities.zclLongStringByteArrayToString(ar.Attributevalue);
                         }
@@ -367,11 +367,11 @@ namespace VelvoBex
                     }
                     else
                     {
-                        if (65 == ar.ZCLDataType || 66 == ar.ZCLDataType)
+                        if (RSEEnumerations.ZclDataTypes.OCTET_STRING == ar.ZCLDataType || RSEEnumerations.ZclDataTypes.CHARACTER_STRING == ar.ZCLDataType)
                         {
                             zgAttributeValue5.Text = StringUtilities.zclStringByteArrayToString(ar.Attributevalue);
                         }
-                        else if (67 == ar.ZCLDataType || 68 == ar.ZCLDataType)
+                        else if (RSEEnumerations.ZclDataTypes.LONG_OCTET_STRING == ar.ZCLDataType || RSEEnumerations.ZclDataTypes.LONG_CHARACTER_STRING == ar.ZCLDataType)
                         {
                             zgAttributeValue5.Text = StringUtilities.zclLongStringByteArrayToString(ar.Attributevalue);
                         }
@@ -403,11 +403,11 @@ namespace VelvoBex
                     }
                     else
                     {
-                        if (65 == ar.ZCLDataType || 66 == ar.ZCLDataType)
+                        if (RSEEnumerations.ZclDataTypes.OCTET_STRING == ar.ZCLDataType || RSEEnumerations.ZclDataTypes.CHARACTER_STRING == ar.ZCLDataType)
                         {
                             zgAttributeValue6.Text = StringUtilities.zclStringByteArrayToString(ar.Attributevalue);
                         }
-                        else if (67 == ar.ZCLDataType || 68 == ar.ZCLDataType)
+                        else if (RSEEnumerations.ZclDataTypes.LONG_OCTET_STRING == ar.ZCLDataType || RSEEnumerations.ZclDataTypes.LONG_CHARACTER_STRING == ar.ZCLDataType)
                         {
                             zgAttributeValue6.Text = StringUtilities.zclLongStringByteArrayToString(ar.Attributevalue);
                         }
@@ -439,11 +439,11 @@ namespace VelvoBex
                     }
                     else
                     {
-                        if (65 == ar.ZCLDataType || 66 == ar.ZCLDataType)
+                        if (RSEEnumerations.ZclDataTypes.OCTET_STRING == ar.ZCLDataType || RSEEnumerations.ZclDataTypes.CHARACTER_STRING == ar.ZCLDataType)
                         {
                             zgAttributeValue7.Text = StringUtilities.zclStringByteArrayToString(ar.Attributevalue);
                         }
-                        else if (67 == ar.ZCLDataType || 68 == ar.ZCLDataType)
+                        else if (RSEEnumerations.ZclDataTypes.LONG_OCTET_STRING == ar.ZCLDataType || RSEEnumerations.ZclDataTypes.LONG_CHARACTER_STRING == ar.ZCLDataType)
                         {
                             zgAttributeValue7.Text = StringUtilities.zclLongStringByteArrayToString(ar.Attributevalue);
                         }

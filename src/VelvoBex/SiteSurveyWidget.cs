@@ -95,7 +95,7 @@ namespace VelvoBex
             InitializeComponent();
 
             // Replaces the title set by InitializeComponent, so this string is the one shown.
-            this.Text = "WELTATRO Networks Site Survey Tool v1.11.6";
+            this.Text = SITE_SURVEY_TITLE + MainScreen.VERSION;
 
             this.ms = ms;
             portOpen = false;
@@ -212,7 +212,7 @@ namespace VelvoBex
             {
                 // This command can only be sent when the RF module is disconnected from
                 // a network (status 1).
-                if (!(ms.NetworkStatus.Status == 1))
+                if (!(ms.NetworkStatus.Status == RSEEnumerations.NetworkStatus.NETWORK_DOWN))
                 {
                     // Besides warning, this branch sends a leave command, so the user can retry
                     // once the module is off the network.
@@ -376,7 +376,7 @@ namespace VelvoBex
 
             switch (nsc.Status)
             {
-                case 1: // Module busy
+                case RSEEnumerations.Diagnostic.NetworkScanCompleteStatus.BUSY:
                     MessageBox.Show("Unable to initiate discovery, module was busy. Please try again.", "Module Busy", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     break;
             }

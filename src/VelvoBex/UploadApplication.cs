@@ -419,22 +419,22 @@ namespace VelvoBex {
                     // Error condition 176 marks a local bootload failure. Sub-errors 0, 1 and 3
                     // get their own messages; every other value falls into the generic branch.
                     // Each branch ends the loop with result left false.
-                    if (error.ErrorCondition.Equals((byte)176)) {
+                    if (error.ErrorCondition.Equals(RSEEnumerations.Error.Bootload.LOCAL_BOOTLOAD_ERROR)) {
                         // Running on the worker thread, this goes through updateUploadStatusText,
                         // which marshals to the UI thread. The MessageBox calls below block this
                         // worker until they are dismissed.
                         updateUploadStatusText(ERROR_LOCAL_BOOTLOAD);
-                        if (error.SubError.Equals((byte)0)) {
+                        if (error.SubError.Equals(RSEEnumerations.Error.Bootload.Local.LB_INVALID_MANUFACTURER_ID)) {
                             done = true;
                             MessageBox.Show(ERROR_INVALID_MANUFACTURER_ID, UPLOAD_STATUS_FAILED);
                             updateUploadStatusText(ERROR_INVALID_MANUFACTURER_ID);
                             break;
-                        } else if (error.SubError.Equals((byte)1)) {
+                        } else if (error.SubError.Equals(RSEEnumerations.Error.Bootload.Local.LB_INVALID_TARGET_EUI64)) {
                             done = true;
                             MessageBox.Show(ERROR_INVALID_TARGET_EUI64, UPLOAD_STATUS_FAILED);
                             updateUploadStatusText(ERROR_INVALID_TARGET_EUI64);
                             break;
-                        } else if (error.SubError.Equals((byte)3)) {
+                        } else if (error.SubError.Equals(RSEEnumerations.Error.Bootload.Local.LB_INVALID_IMAGE)) {
                             done = true;
                             updateUploadStatusText(ERROR_INVALID_IMAGE);
                             MessageBox.Show(ERROR_INVALID_IMAGE, UPLOAD_STATUS_FAILED);

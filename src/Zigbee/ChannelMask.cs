@@ -97,7 +97,7 @@ namespace Zigbee
             // GetBytes follows machine byte order, which is little-endian on typical Windows
             // hosts.
             byte[] tempBytes = BitConverter.GetBytes(IntValue);
-            if (tempBytes.Length == CHANNEL_MASK_BINARY_LENGTH / 8)
+            if (tempBytes.Length == CHANNEL_MASK_BYTE_LENGTH)
             {
                 byteValue = tempBytes;
                 for (int i = 0; i < tempBytes.Length; i++)

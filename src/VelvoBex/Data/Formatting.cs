@@ -64,7 +64,7 @@ namespace VelvoBex.Data
                     // A non-zero ZCL status means the meter does not support the attribute or
                     // could not read it, so the value is cleared and the matching Supported flag
                     // is set to false.
-                    if (ar.ZCLStatus == 0x00)
+                    if (ar.ZCLStatus == RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                     {
                         DeviceTypeSupported = true;
                         // getElement receives the raw integer code; what it returns for a code
@@ -79,7 +79,7 @@ namespace VelvoBex.Data
                 }
                 if (ar.AttributeId.equalTo(0x0300))
                 {
-                    if (ar.ZCLStatus == 0x00)
+                    if (ar.ZCLStatus == RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                     {
                         UnitOfMeasureSupported = true;
                         UnitOfMeasure = (new UnitOfMeasureList()).getElement(ZigBeeUtilities.byteArrayToInt(ar.Attributevalue));
@@ -94,7 +94,7 @@ namespace VelvoBex.Data
                 // any reading.
                 if (ar.AttributeId.equalTo(0x0301))
                 {
-                    if (ar.ZCLStatus == 0x00)
+                    if (ar.ZCLStatus == RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                     {
                         MultiplierSupported = true;
                         Multiplier = ZigBeeUtilities.byteArrayToInt(ar.Attributevalue);
@@ -107,7 +107,7 @@ namespace VelvoBex.Data
                 }
                 if (ar.AttributeId.equalTo(0x0302))
                 {
-                    if (ar.ZCLStatus == 0x00)
+                    if (ar.ZCLStatus == RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                     {
                         DivisorSupported = true;
                         Divisor = ZigBeeUtilities.byteArrayToInt(ar.Attributevalue);
@@ -123,7 +123,7 @@ namespace VelvoBex.Data
                 // gives 2 right, 3 left and suppression on.
                 if (ar.AttributeId.equalTo(0x0303))
                 {
-                    if (ar.ZCLStatus == 0x00)
+                    if (ar.ZCLStatus == RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                     {
                         SummationSupported = true;
                         int value = ZigBeeUtilities.byteArrayToInt(ar.Attributevalue);
@@ -154,7 +154,7 @@ namespace VelvoBex.Data
                 // Demand formatting uses the same bit layout as summation formatting.
                 if (ar.AttributeId.equalTo(0x0304))
                 {
-                    if (ar.ZCLStatus == 0x00)
+                    if (ar.ZCLStatus == RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                     {
                         DemandSupported = true;
                         int value = ZigBeeUtilities.byteArrayToInt(ar.Attributevalue);
@@ -180,7 +180,7 @@ namespace VelvoBex.Data
                 // Historical formatting uses the same bit layout as summation formatting.
                 if (ar.AttributeId.equalTo(0x0305))
                 {
-                    if (ar.ZCLStatus == 0x00)
+                    if (ar.ZCLStatus == RSEDeviceZCLStatusTypes.RSEZCLSuccess)
                     {
                         HistoricalSupported = true;
                         int value = ZigBeeUtilities.byteArrayToInt(ar.Attributevalue);

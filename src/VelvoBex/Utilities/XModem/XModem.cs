@@ -99,7 +99,6 @@ namespace VelvoBex.Utilities.XModem
 			int c;
 			int retry = 0;
 		    double counter = 0.0;
-            byte xm_nak = 0x15;
 			bool replied = true;
 			writeByte(NAK);
 			// Only one pass: any byte other than EOT or a double CAN ends with a triple CAN and
@@ -110,7 +109,7 @@ namespace VelvoBex.Utilities.XModem
 				if (!replied)
 				{
 					flushinput ();
-					writeByte (xm_nak);
+					writeByte (NAK);
 				}
 				replied = false;
 				try {
