@@ -782,18 +782,14 @@ namespace VelvoBex
          *  @param ai application information as received from the RSE-SE in the Module Information.
          */
 	    void setSupportedOptionalFeatures(VelvoBex.Data.ApplicationInformation ai) {
-            // setup variables
-            Control c;
             // identify support
             if (ai.Identify) {
                 foreach (Control n in this.identify.Controls) {
-                    c = (Control) n;
-                    c.Enabled = true;
+                    n.Enabled = true;
                 }
             } else {
                 foreach (Control n in this.identify.Controls) {
-                    c = (Control) n;
-                    c.Enabled = false;
+                    n.Enabled = false;
                 }
             }
             // join network support
@@ -806,13 +802,11 @@ namespace VelvoBex
             // device discovery
             if (ai.DeviceDiscovery) {
                 foreach (Control n in this.discovery.Controls) {
-                    c = (Control)n;
-                    c.Enabled = true;
+                    n.Enabled = true;
                 }
             } else {
                 foreach (Control n in this.discovery.Controls) {
-                    c = (Control)n;
-                    c.Enabled = false;
+                    n.Enabled = false;
                 }
             }
             // device descriptors
@@ -824,13 +818,11 @@ namespace VelvoBex
             // price cached
             if (ai.PriceCachedEvents) {
                 foreach (Control n in this.priceCachedEvents.Controls) {
-                    c = (Control)n;
-                    c.Enabled = true;
+                    n.Enabled = true;
                 }
             } else {
                 foreach (Control n in this.priceCachedEvents.Controls) {
-                    c = (Control)n;
-                    c.Enabled = false;
+                    n.Enabled = false;
                 }
             }
 

@@ -188,13 +188,13 @@ namespace VelvoBex
 		{
 			// A broadcast needs no destination address and cannot be a matched reply, so both
 			// groups are disabled.
-			if(cTxType.SelectedIndex == (int)TxType.TransmitBroadcast)
+			if(cTxType.SelectedIndex == TxType.TransmitBroadcast)
 			{
 				cDeviceAddressGroupBox.Enabled	= false;
 				cMatched.Enabled						= false;
 				transmitMessage.Text					= "Transmit Message";
 			}
-            else if (cTxType.SelectedIndex == (int)TxType.Transmit)
+            else if (cTxType.SelectedIndex == TxType.Transmit)
 			{
 				cDeviceAddressGroupBox.Enabled	= true;
 				cMatched.Enabled						= false;
@@ -217,7 +217,7 @@ namespace VelvoBex
 
 				transmitMessage.Text = "Transmit Message";
 			}
-            else if(cTxType.SelectedIndex == (int)TxType.TransmitAutomatic)
+            else if(cTxType.SelectedIndex == TxType.TransmitAutomatic)
             {
                 // Automatic mode keeps the address fields open so incoming messages can be
                 // filtered, and the button only stores the entry rather than sending it.
@@ -315,7 +315,7 @@ namespace VelvoBex
 				{
 					return;
 				}
-                if(cTxType.SelectedIndex == (int)TxType.TransmitAutomatic)
+                if(cTxType.SelectedIndex == TxType.TransmitAutomatic)
                 {
                     AutomaticTransmissionListItem entry = new AutomaticTransmissionListItem();
 
@@ -344,7 +344,7 @@ namespace VelvoBex
                     // Broadcast takes priority. Otherwise the Node ID checkbox decides between
                     // addressing by node ID and by EUI64. The other address is still filled in
                     // below.
-                    int transTypeInt = cTxType.SelectedIndex == (int)TxType.TransmitBroadcast ? 
+                    int transTypeInt = cTxType.SelectedIndex == TxType.TransmitBroadcast ? 
                                             (int)DorvoNex.Fields.MessageTransmitType.TransmitBroadcast
                                             : cNodeIdEnable.Checked ?
                                             (int)DorvoNex.Fields.MessageTransmitType.TransmitByNodeId

@@ -109,7 +109,7 @@ namespace VelvoBex
             DorvoNex.Devices.ZigbeeNetwork.RSELinkKeyWrite rlkw = new DorvoNex.Devices.ZigbeeNetwork.RSELinkKeyWrite();
             rlkw.LinkKey = qdc.LinkKey;
             DorvoNex.Devices.ZigBeeAPS.RSESecurityOptionsWrite rsow = new DorvoNex.Devices.ZigBeeAPS.RSESecurityOptionsWrite();
-            rsow.SecurityOptions = (byte)qdc.SecurityOptions;
+            rsow.SecurityOptions = qdc.SecurityOptions;
             DorvoNex.Devices.ZigBeeAPS.RSEDeviceIdWrite rdidw = new DorvoNex.Devices.ZigBeeAPS.RSEDeviceIdWrite();
             rdidw.DeviceId = 0x0503;
             DorvoNex.Devices.ZigBeeAPS.RSESupportedClusterWrite rscw = new DorvoNex.Devices.ZigBeeAPS.RSESupportedClusterWrite();
@@ -472,7 +472,7 @@ namespace VelvoBex
             DorvoNex.Devices.ZigbeeNetwork.RSELinkKeyWrite rlkw = new DorvoNex.Devices.ZigbeeNetwork.RSELinkKeyWrite();
             rlkw.LinkKey = qdc.LinkKey;
             DorvoNex.Devices.ZigBeeAPS.RSESecurityOptionsWrite rsow = new DorvoNex.Devices.ZigBeeAPS.RSESecurityOptionsWrite();
-            rsow.SecurityOptions = (byte)qdc.SecurityOptions;
+            rsow.SecurityOptions = qdc.SecurityOptions;
             DorvoNex.Devices.ZigBeeAPS.RSEDeviceIdWrite rdidw = new DorvoNex.Devices.ZigBeeAPS.RSEDeviceIdWrite();
             rdidw.DeviceId = 0x0504;
             DorvoNex.Devices.ZigBeeAPS.RSESupportedClusterWrite rscw = new DorvoNex.Devices.ZigBeeAPS.RSESupportedClusterWrite();
@@ -1070,7 +1070,7 @@ namespace VelvoBex
             {
                 // The grid row index is used directly as a list index, so this depends on the grid
                 // showing the list in its own order.
-                NetworkEvent ne = (NetworkEvent)networkEventList.getList()[networkEventEntries.CurrentRow.Index];
+                NetworkEvent ne = networkEventList.getList()[networkEventEntries.CurrentRow.Index];
                 eventDetail.SelectedObject = ne;
             }
         }

@@ -693,7 +693,7 @@ namespace VelvoBex
             lkw.LinkKey = qdc.LinkKey;
             //check security options
             RSESecurityOptionsWrite sow = new RSESecurityOptionsWrite();
-            sow.SecurityOptions = (byte)qdc.SecurityOptions;
+            sow.SecurityOptions = qdc.SecurityOptions;
             //check device id
             RSEDeviceIdWrite devid = new RSEDeviceIdWrite();
             devid.DeviceId = 0x0502;

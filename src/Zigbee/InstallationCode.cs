@@ -106,7 +106,7 @@ namespace Zigbee
 		{
 			String tempString = installCode.Substring(i * 2, 2);
 			byte tempByte = (byte) Int32.Parse(tempString, NumberStyles.HexNumber);
-			InstallCode[InstallCode.Length - i - 1] = (byte) tempByte;
+			InstallCode[InstallCode.Length - i - 1] = tempByte;
 		}
         Array.Reverse(InstallCode);
 
@@ -150,7 +150,7 @@ namespace Zigbee
 			{
 				String tempString = installCode.Substring(i * 2, 2);
 				byte tempByte = (byte)Int32.Parse(tempString, NumberStyles.HexNumber);
-				InstallCode[InstallCode.Length - i - 1] = (byte) tempByte;
+				InstallCode[InstallCode.Length - i - 1] = tempByte;
 			}
 		}
         Array.Reverse(InstallCode);
@@ -261,7 +261,7 @@ namespace Zigbee
 		// Writes the low byte first, matching the order used on parse. For example, Crc 0x1234
 		// gives "3412".
 		String returnValue = (Crc & 0x00FF).ToString("X2");
-		returnValue += (string) ((Crc & 0xFF00) / 256).ToString("X2");
+		returnValue += ((Crc & 0xFF00) / 256).ToString("X2");
 		return returnValue;
 	}
 

@@ -872,14 +872,14 @@ namespace Zigbee
                 String firstPart = "";
 
                 // 0000b
-                if (drlc_event_control == (int)0x00)
+                if (drlc_event_control == 0x00)
                 {
                     firstPart = "Randomized Start Not Applied | Randomized End Not Applied";
 
                     return firstPart;
                 }
                 // 0011b
-                else if (drlc_event_control == (int)0x03)
+                else if (drlc_event_control == 0x03)
                 {
                     firstPart = "Randomize Start Time | Randomize End Time";
 
@@ -922,7 +922,7 @@ namespace Zigbee
 
                 // Only zero means no randomization. Every non-zero value, whatever its bits,
                 // returns the single word "Randomize".
-                if (drlc_cancel_control == (int)0x00)
+                if (drlc_cancel_control == 0x00)
                 {
                     firstPart = "Randomization Not Applied";
                 }
@@ -997,43 +997,43 @@ namespace Zigbee
                 switch (commodity_type)
                 {
                     case PRICE_ATTRIBUTE_COMMODITY_ELECTRIC_DESC:
-                        return (int)PRICE_ATTRIBUTE_COMMODITY_ELECTRIC;
+                        return PRICE_ATTRIBUTE_COMMODITY_ELECTRIC;
 
                     case PRICE_ATTRIBUTE_COMMODITY_GAS_DESC:
-                        return (int)PRICE_ATTRIBUTE_COMMODITY_GAS;
+                        return PRICE_ATTRIBUTE_COMMODITY_GAS;
 
                     case PRICE_ATTRIBUTE_COMMODITY_WATER_DESC:
-                        return (int)PRICE_ATTRIBUTE_COMMODITY_WATER;
+                        return PRICE_ATTRIBUTE_COMMODITY_WATER;
 
                     case PRICE_ATTRIBUTE_COMMODITY_THERMAL_DESC:
-                        return (int)PRICE_ATTRIBUTE_COMMODITY_THERMAL;
+                        return PRICE_ATTRIBUTE_COMMODITY_THERMAL;
 
                     case PRICE_ATTRIBUTE_COMMODITY_PRESSURE_DESC:
-                        return (int)PRICE_ATTRIBUTE_COMMODITY_PRESSURE;
+                        return PRICE_ATTRIBUTE_COMMODITY_PRESSURE;
 
                     case PRICE_ATTRIBUTE_COMMODITY_HEAT_DESC:
-                        return (int)PRICE_ATTRIBUTE_COMMODITY_HEAT;
+                        return PRICE_ATTRIBUTE_COMMODITY_HEAT;
 
                     case PRICE_ATTRIBUTE_COMMODITY_COOLING_DESC:
-                        return (int)PRICE_ATTRIBUTE_COMMODITY_COOLING;
+                        return PRICE_ATTRIBUTE_COMMODITY_COOLING;
 
                     case PRICE_ATTRIBUTE_COMMODITY_GAS_MIRRORED_DESC:
-                        return (int)PRICE_ATTRIBUTE_COMMODITY_GAS_MIRRORED;
+                        return PRICE_ATTRIBUTE_COMMODITY_GAS_MIRRORED;
 
                     case PRICE_ATTRIBUTE_COMMODITY_WATER_MIRRORED_DESC:
-                        return (int)PRICE_ATTRIBUTE_COMMODITY_WATER_MIRRORED;
+                        return PRICE_ATTRIBUTE_COMMODITY_WATER_MIRRORED;
 
                     case PRICE_ATTRIBUTE_COMMODITY_THERMAL_MIRRORED_DESC:
-                        return (int)PRICE_ATTRIBUTE_COMMODITY_THERMAL_MIRRORED;
+                        return PRICE_ATTRIBUTE_COMMODITY_THERMAL_MIRRORED;
 
                     case PRICE_ATTRIBUTE_COMMODITY_PRESSURE_MIRRORED_DESC:
-                        return (int)PRICE_ATTRIBUTE_COMMODITY_PRESSURE_MIRRORED;
+                        return PRICE_ATTRIBUTE_COMMODITY_PRESSURE_MIRRORED;
 
                     case PRICE_ATTRIBUTE_COMMODITY_HEAT_MIRRORED_DESC:
-                        return (int)PRICE_ATTRIBUTE_COMMODITY_HEAT_MIRRORED;
+                        return PRICE_ATTRIBUTE_COMMODITY_HEAT_MIRRORED;
 
                     case PRICE_ATTRIBUTE_COMMODITY_COOLING_MIRRORED_DESC:
-                        return (int)PRICE_ATTRIBUTE_COMMODITY_COOLING_MIRRORED;
+                        return PRICE_ATTRIBUTE_COMMODITY_COOLING_MIRRORED;
 
                     default:
                         // 32767 is the not-found marker and cannot collide with a real commodity

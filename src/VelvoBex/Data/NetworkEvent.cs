@@ -48,7 +48,7 @@ namespace VelvoBex.Data
             Status = NetworkStatus.mapStatusToString(nsr.Status);
             SubError = "N/A";
 
-            if (nsr.Status == (byte)NetworkStatus.NETWORK_DOWN)
+            if (nsr.Status == NetworkStatus.NETWORK_DOWN)
             {
                 NodeID = "N/A";
                 ShortPANID = "N/A";
@@ -71,7 +71,7 @@ namespace VelvoBex.Data
                 RadioPower = nsr.RadioPower.ToString();
                 // Only the exact BOOST_TX_MODE__ON value shows as "On". Any other byte, including
                 // unknown values, shows as "Off".
-                if (((byte)BoostModeStatus.BOOST_TX_MODE__ON) == nsr.BoostMode)
+                if (BoostModeStatus.BOOST_TX_MODE__ON == nsr.BoostMode)
                 {
                     BoostMode = "On";
                 }

@@ -168,7 +168,7 @@ namespace DorvoNex.Devices.Bootload{
 			this.fileVersion += (uint)((payload[index++] & 0xff) << 16);
 			this.fileVersion += (uint)((payload[index++] & 0xff) << 24);
 
-			int uTCDateAndTimeCurTime_SecondsPast2000 = (int)(0);
+			int uTCDateAndTimeCurTime_SecondsPast2000 = 0;
 			uTCDateAndTimeCurTime_SecondsPast2000 += (int)(payload[index++] & 0xff);
 			uTCDateAndTimeCurTime_SecondsPast2000 += (int)((payload[index++] & 0xff) << 8);
 			uTCDateAndTimeCurTime_SecondsPast2000 += (int)((payload[index++] & 0xff) << 16);
@@ -177,7 +177,7 @@ namespace DorvoNex.Devices.Bootload{
 
 			// Read the same way as the current time: four little-endian bytes treated as a signed
 			// count of seconds past 2000.
-			int uTCDateAndTimeUpgradeTime = (int)(0);
+			int uTCDateAndTimeUpgradeTime = 0;
 			uTCDateAndTimeUpgradeTime += (int)(payload[index++] & 0xff);
 			uTCDateAndTimeUpgradeTime += (int)((payload[index++] & 0xff) << 8);
 			uTCDateAndTimeUpgradeTime += (int)((payload[index++] & 0xff) << 16);

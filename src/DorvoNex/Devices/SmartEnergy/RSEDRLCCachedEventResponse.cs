@@ -106,7 +106,7 @@ namespace DorvoNex.Devices.SmartEnergy
             {
                 // The start time is read into a signed int and turned back into a DateTime by
                 // TimeUtilities.
-                int value = (int)0;
+                int value = 0;
                 value += (int)(((payload[offset++] & 0xFF) << 0));
                 value += (int)(((payload[offset++] & 0xFF) << 8));
                 value += (int)(((payload[offset++] & 0xFF) << 16));

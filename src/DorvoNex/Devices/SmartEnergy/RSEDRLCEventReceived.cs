@@ -169,7 +169,7 @@ namespace DorvoNex.Devices.SmartEnergy{
 
 			// Read as a signed int, so a value with the top bit set gives a negative count of
 			// seconds.
-			int uTCDateAndTimeTime_SecondsPast2000 = (int)(0);
+			int uTCDateAndTimeTime_SecondsPast2000 = 0;
 			uTCDateAndTimeTime_SecondsPast2000 += (int)(payload[index++] & 0xff);
 			uTCDateAndTimeTime_SecondsPast2000 += (int)((payload[index++] & 0xff) << 8);
 			uTCDateAndTimeTime_SecondsPast2000 += (int)((payload[index++] & 0xff) << 16);

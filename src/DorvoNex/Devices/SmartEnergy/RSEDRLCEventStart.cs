@@ -107,7 +107,7 @@ namespace DorvoNex.Devices.SmartEnergy
             {
                 // Read as a signed int and passed to TimeUtilities to rebuild the DateTime; it
                 // must mirror the encoding used in buildPayload.
-                int value = (int)0;
+                int value = 0;
                 value += (int)(((payload[offset++] & 0xFF) << 0));
                 value += (int)(((payload[offset++] & 0xFF) << 8));
                 value += (int)(((payload[offset++] & 0xFF) << 16));

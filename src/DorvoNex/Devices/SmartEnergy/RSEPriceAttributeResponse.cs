@@ -45,9 +45,9 @@ namespace DorvoNex.Devices.SmartEnergy{
 			increaseRandomizeTime = 0;
 			decreaseRandomizeTime = 0;
 			commodityType = 0;
-			increaseRandomizeTime +=(byte) ((int)((int)payload[i++] & 0xFF));
-			decreaseRandomizeTime +=(byte) ((int)((int)payload[i++] & 0xFF));
-			commodityType +=(byte) ((int)((int)payload[i++] & 0xFF));
+			increaseRandomizeTime +=(byte) ((payload[i++] & 0xFF));
+			decreaseRandomizeTime +=(byte) ((payload[i++] & 0xFF));
+			commodityType +=(byte) ((payload[i++] & 0xFF));
 		}
 		
 		public byte IncreaseRandomizeTime {

@@ -40,7 +40,7 @@ namespace DorvoNex.Devices.SmartEnergy{
 			int i=0;
 			eventCount = 0;
 			// One byte, so the count ranges from 0 to 255.
-			eventCount +=(byte) ((int)((int)payload[i++] & 0xFF));
+			eventCount +=(byte) ((payload[i++] & 0xFF));
 		}
 		
 		public byte EventCount {

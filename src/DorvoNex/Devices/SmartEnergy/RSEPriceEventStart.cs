@@ -115,55 +115,55 @@ namespace DorvoNex.Devices.SmartEnergy{
 			issuerEventId +=(uint) (((int)(payload[i++] & 0xFFU)) << 16);
 			issuerEventId +=(uint) (((int)(payload[i++] & 0xFFU)) << 24);
 			unitofMeasure = 0;
-			unitofMeasure +=(byte) ((int)((int)payload[i++] & 0xFF));
+			unitofMeasure +=(byte) ((payload[i++] & 0xFF));
 			currency = 0;
-			currency +=(ushort) ((int)((int)payload[i++] & 0xFF));
-			currency +=(ushort) (((int)((int)payload[i++] & 0xFF)) << 8);
+			currency +=(ushort) ((payload[i++] & 0xFF));
+			currency +=(ushort) (((payload[i++] & 0xFF)) << 8);
 			priceTrailingDigitandPriceTier = 0;
-			priceTrailingDigitandPriceTier +=(byte) ((int)((int)payload[i++] & 0xFF));
+			priceTrailingDigitandPriceTier +=(byte) ((payload[i++] & 0xFF));
 			numberofPriceTiersandRegisterTier = 0;
-			numberofPriceTiersandRegisterTier +=(byte) ((int)((int)payload[i++] & 0xFF));
+			numberofPriceTiersandRegisterTier +=(byte) ((payload[i++] & 0xFF));
 			// The start time travels as a 32-bit time span and is turned back into a DateTime
 			// through TimeUtilities.
 			int tmpInt = 0;
-			tmpInt +=(int) ((int)((int)payload[i++] & 0xFF));
-			tmpInt +=(int) (((int)((int)payload[i++] & 0xFF)) << 8);
-			tmpInt +=(int) (((int)((int)payload[i++] & 0xFF)) << 16);
-			tmpInt +=(int) (((int)((int)payload[i++] & 0xFF)) << 24);
+			tmpInt += ((payload[i++] & 0xFF));
+			tmpInt += (((payload[i++] & 0xFF)) << 8);
+			tmpInt += (((payload[i++] & 0xFF)) << 16);
+			tmpInt += (((payload[i++] & 0xFF)) << 24);
 			startTime = TimeUtilities.getDateTimeForAMITimeSpan(tmpInt); 
 			duration = 0;
 			
-			duration +=(ushort) ((int)((int)payload[i++] & 0xFF));
-			duration +=(ushort) (((int)((int)payload[i++] & 0xFF)) << 8);
+			duration +=(ushort) ((payload[i++] & 0xFF));
+			duration +=(ushort) (((payload[i++] & 0xFF)) << 8);
 			price = 0;
 			price +=(uint) ((int)(payload[i++] & 0xFFU));
 			price +=(uint) (((int)(payload[i++] & 0xFFU)) << 8);
 			price +=(uint) (((int)(payload[i++] & 0xFFU)) << 16);
 			price +=(uint) (((int)(payload[i++] & 0xFFU)) << 24);
 			priceRatio = 0;
-			priceRatio +=(byte) ((int)((int)payload[i++] & 0xFF));
+			priceRatio +=(byte) ((payload[i++] & 0xFF));
 			generationPrice = 0;
 			generationPrice +=(uint) ((int)(payload[i++] & 0xFFU));
 			generationPrice +=(uint) (((int)(payload[i++] & 0xFFU)) << 8);
 			generationPrice +=(uint) (((int)(payload[i++] & 0xFFU)) << 16);
 			generationPrice +=(uint) (((int)(payload[i++] & 0xFFU)) << 24);
 			generationPriceRatio = 0;
-			generationPriceRatio +=(byte) ((int)((int)payload[i++] & 0xFF));
+			generationPriceRatio +=(byte) ((payload[i++] & 0xFF));
 			alternateCostDelivered = 0;
 			alternateCostDelivered +=(uint) ((int)(payload[i++] & 0xFFU));
 			alternateCostDelivered +=(uint) (((int)(payload[i++] & 0xFFU)) << 8);
 			alternateCostDelivered +=(uint) (((int)(payload[i++] & 0xFFU)) << 16);
 			alternateCostDelivered +=(uint) (((int)(payload[i++] & 0xFFU)) << 24);
 			alternateCostUnit = 0;
-			alternateCostUnit +=(byte) ((int)((int)payload[i++] & 0xFF));
+			alternateCostUnit +=(byte) ((payload[i++] & 0xFF));
 			alternateCostTrailingDigit = 0;
-			alternateCostTrailingDigit +=(byte) ((int)((int)payload[i++] & 0xFF));
+			alternateCostTrailingDigit +=(byte) ((payload[i++] & 0xFF));
 			numberofBlockThresholds = 0;
-			numberofBlockThresholds +=(byte) ((int)((int)payload[i++] & 0xFF));
+			numberofBlockThresholds +=(byte) ((payload[i++] & 0xFF));
 			priceControl = 0;
-			priceControl +=(byte) ((int)((int)payload[i++] & 0xFF));
+			priceControl +=(byte) ((payload[i++] & 0xFF));
 			// The label length byte sits at offset 37, right after the fixed fields.
-			int length = (int)((int)payload[i++] & 0xFF);
+			int length = (payload[i++] & 0xFF);
 			// The length is capped to the bytes left after it. For example, a 40-byte payload with
 			// a length byte of 10 yields a 2-byte label. An empty tail yields an empty array.
 			length = Math.Min(length, payload.Length - i);

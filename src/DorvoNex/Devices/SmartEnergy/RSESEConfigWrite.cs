@@ -42,9 +42,9 @@ namespace DorvoNex.Devices.SmartEnergy{
 			int i=0;
 			// Reset before adding, so a second parse does not add onto the old value.
 			sEConfiguration = 0;
-			sEConfiguration +=(short) ((int)((int)payload[i++] & 0xFF));
+			sEConfiguration +=(short) ((payload[i++] & 0xFF));
 			// Example: bytes 0x34 0x12 give 0x1234.
-			sEConfiguration +=(short) (((int)((int)payload[i++] & 0xFF)) << 8);
+			sEConfiguration +=(short) (((payload[i++] & 0xFF)) << 8);
 		}
 		
 		public short SEConfiguration {

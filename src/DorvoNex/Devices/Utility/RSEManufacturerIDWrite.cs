@@ -39,8 +39,8 @@ namespace DorvoNex.Devices.Utility{
 			int i=0;
 			// Reset before adding the two bytes, so a repeated parse does not add onto the old id.
 			manufacturerID = 0;
-			manufacturerID +=(ushort) ((int)((int)payload[i++] & 0xFF));
-			manufacturerID +=(ushort) (((int)((int)payload[i++] & 0xFF)) << 8);
+			manufacturerID +=(ushort) ((payload[i++] & 0xFF));
+			manufacturerID +=(ushort) (((payload[i++] & 0xFF)) << 8);
 		}
 		
 		public ushort ManufacturerID {

@@ -138,15 +138,15 @@ namespace DorvoNex.Devices.ZigbeeNetwork{
 			}
 			eui64 = new EUI64(tmpByte2);	
 			endpoint = 0;
-			endpoint +=(byte) ((int)((int)payload[i++] & 0xFF));
+			endpoint +=(byte) ((payload[i++] & 0xFF));
 			profileId = 0;
-			profileId +=(ushort) ((int)((int)payload[i++] & 0xFF));
-			profileId +=(ushort) (((int)((int)payload[i++] & 0xFF)) << 8);
+			profileId +=(ushort) ((payload[i++] & 0xFF));
+			profileId +=(ushort) (((payload[i++] & 0xFF)) << 8);
 			deviceId = 0;
-			deviceId +=(ushort) ((int)((int)payload[i++] & 0xFF));
-			deviceId +=(ushort) (((int)((int)payload[i++] & 0xFF)) << 8);
+			deviceId +=(ushort) ((payload[i++] & 0xFF));
+			deviceId +=(ushort) (((payload[i++] & 0xFF)) << 8);
 			deviceVersion = 0;
-			deviceVersion +=(byte) ((int)((int)payload[i++] & 0xFF));
+			deviceVersion +=(byte) ((payload[i++] & 0xFF));
 			// The server count sits at offset 16, right after the header.
 			tmpLength = payload[i++];
 			// The count is capped to the whole ids left. For example, a 20-byte payload has 3

@@ -56,7 +56,7 @@ namespace DorvoNex.Devices.ZigbeeNetwork{
 			}
 			clusterId = new ClusterId(tmpByte);	
 			clusterType = 0;
-			clusterType +=(byte) ((int)((int)payload[i++] & 0xFF));
+			clusterType +=(byte) ((payload[i++] & 0xFF));
 		}
 		
 		public ClusterId ClusterId {

@@ -67,7 +67,7 @@ namespace DorvoNex.Devices.ZigbeeNetwork{
 			}
 			eui64 = new EUI64(tmpByte);	
 			status = 0;
-			status +=(byte) ((int)((int)payload[i++] & 0xFF));
+			status +=(byte) ((payload[i++] & 0xFF));
 			byte [] tmpByte2 = new byte[16];
 
 			for(int tmp=0; tmp<tmpByte2.Length;tmp++) {

@@ -55,20 +55,20 @@ namespace DorvoNex.Devices.ZigbeeNetwork{
 			}
 			int i=0;
 			int tmpInt = 0;
-			tmpInt +=(int) ((int)((int)payload[i++] & 0xFF));
-			tmpInt +=(int) (((int)((int)payload[i++] & 0xFF)) << 8);
-			tmpInt +=(int) (((int)((int)payload[i++] & 0xFF)) << 16);
-			tmpInt +=(int) (((int)((int)payload[i++] & 0xFF)) << 24);
+			tmpInt += ((payload[i++] & 0xFF));
+			tmpInt += (((payload[i++] & 0xFF)) << 8);
+			tmpInt += (((payload[i++] & 0xFF)) << 16);
+			tmpInt += (((payload[i++] & 0xFF)) << 24);
 			uTCTime = TimeUtilities.getDateTimeForAMITimeSpan(tmpInt); 
 			timeStatus = 0;
-			timeStatus +=(byte) ((int)((int)payload[i++] & 0xFF));
+			timeStatus +=(byte) ((payload[i++] & 0xFF));
 			// The same temporary is reused for the local time, so it has to be cleared before the
 			// second time is built.
 			tmpInt = 0;
-			tmpInt +=(int) ((int)((int)payload[i++] & 0xFF));
-			tmpInt +=(int) (((int)((int)payload[i++] & 0xFF)) << 8);
-			tmpInt +=(int) (((int)((int)payload[i++] & 0xFF)) << 16);
-			tmpInt +=(int) (((int)((int)payload[i++] & 0xFF)) << 24);
+			tmpInt += ((payload[i++] & 0xFF));
+			tmpInt += (((payload[i++] & 0xFF)) << 8);
+			tmpInt += (((payload[i++] & 0xFF)) << 16);
+			tmpInt += (((payload[i++] & 0xFF)) << 24);
 			localTime = TimeUtilities.getDateTimeForAMITimeSpan(tmpInt); 
 		}
 		
