@@ -357,7 +357,6 @@ namespace VelvoBex
             IncomingDataTextBox.AppendText(output);
             IncomingDataTextBox.SelectionStart = IncomingDataTextBox.Text.Length;
             IncomingDataTextBox.ScrollToCaret();
-            output = "";
         }
         private void updateOutputBox(byte[] data)
         {
@@ -408,7 +407,6 @@ namespace VelvoBex
             OutgoingDataTextBox.AppendText(output);
             OutgoingDataTextBox.SelectionStart = OutgoingDataTextBox.Text.Length;
             OutgoingDataTextBox.ScrollToCaret();
-            output = "";
         }
         private void updateLogBox(String msg)
         {

@@ -18,8 +18,7 @@ namespace Zigbee {
         /// 0x01020304 becomes 04 03 02 01.
         /// </summary>
         public static byte[] intToByteArray(int value){
-            byte[] bytes = BitConverter.GetBytes(value);
-            return bytes;
+            return BitConverter.GetBytes(value);
         }
 
         public static void printByteArrayToConsole(byte[] b){

@@ -40,9 +40,7 @@ namespace Zigbee
         public static DateTime getDateTimeForAMITimeSpan(Int32 time_span)
         {
             DateTime amiTimeBase = DateTime.Parse(AMI_TIME_BASE, CultureInfo.InvariantCulture);
-            DateTime rtn = amiTimeBase.AddSeconds(time_span);
-
-            return rtn;
+            return amiTimeBase.AddSeconds(time_span);
         }
     }
 }

@@ -110,8 +110,7 @@ namespace Zigbee
 
         public static byte[] intToByteArray( int value )
         {
-            byte[] b = BitConverter.GetBytes( value );
-            return b;
+            return BitConverter.GetBytes( value );
 
         }//end int to byte
 

@@ -41,9 +41,7 @@ namespace VelvoBex.Utilities
         {
             // The result has an unspecified kind, so callers must know whether the seconds were
             // counted in UTC or local time.
-            DateTime t = DateTime.Parse(AMI_TIME_BASE, CultureInfo.InvariantCulture);
-            DateTime o = t.AddSeconds(time_span);
-            return o;
+            return DateTime.Parse(AMI_TIME_BASE, CultureInfo.InvariantCulture).AddSeconds(time_span);
         }
         public static int getCurrentAMIUTCTime()
         {
@@ -145,8 +143,7 @@ namespace VelvoBex.Utilities
                 }
             }
 
-            DateTime[] ret = { dstStart, dstEnd };
-            return ret;
+            return new DateTime[] { dstStart, dstEnd };
         }
 
         /// <summary>

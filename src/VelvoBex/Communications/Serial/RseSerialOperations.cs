@@ -210,8 +210,7 @@ namespace VelvoBex.Communications.Serial
 
         public String[] getPorts()
         {
-            String[] available_ports = System.IO.Ports.SerialPort.GetPortNames();
-            return available_ports;
+            return System.IO.Ports.SerialPort.GetPortNames();
         }
         public bool isOpen()
         {
