@@ -277,8 +277,8 @@ namespace VelvoBex
 
         /// <summary>
         /// This list must stay index for index with the cluster ID text in
-        /// ddCluster_SelectedIndexChanged and with the ddCluster items. Entries 17 and 29 come from
-        /// named constants, so those must hold the values shown there as text. Unknown indexes,
+        /// ddCluster_SelectedIndexChanged and with the ddCluster items. Entry 29 comes from
+        /// METER_CLUSTER_ID, so it must hold the value shown there as text. Unknown indexes,
         /// including -1 when nothing is selected, fall back to 0x0000.
         /// </summary>
         private int getClusterIDForIndex(int index)
@@ -374,7 +374,7 @@ namespace VelvoBex
                     }
                 case (17):
                     {
-                        clusterID = METER_FORMATTING_UNIT_OF_MEASURE_ATTRIBUTE_ID;
+                        clusterID = 0x0300;
                         break;
                     }
                 case (18):
