@@ -789,7 +789,7 @@ namespace VelvoBex
                 {
                     // Only a minimum length is checked here, so a 16-character hex ID passes and
                     // anything longer is not rejected at this point.
-                    if (!Zigbee.ZigBeeUtilities.isHexString(extendedPanId.Text) || extendedPanId.Text.Length < 16)
+                    if (!Zigbee.ZigBeeUtilities.isHexString(extendedPanId.Text) || extendedPanId.Text.Length < Zigbee.EPanId.EXTENDED_PAN_ID_STRING_LENGTH)
                     {
                         updateLogBox(INVALID_EXTENDED_PAN_ID);
                         MessageBox.Show(INVALID_EXTENDED_PAN_ID);
@@ -809,7 +809,7 @@ namespace VelvoBex
                 {
                     // A short PAN ID must be hex and at least 4 characters long. Otherwise the
                     // handler stops without sending anything.
-                    if (!Zigbee.ZigBeeUtilities.isHexString(shortPanId.Text) || shortPanId.Text.Length < 4)
+                    if (!Zigbee.ZigBeeUtilities.isHexString(shortPanId.Text) || shortPanId.Text.Length < Zigbee.PanId.SHORT_PAN_ID_STRING_LENGTH)
                     {
                         updateLogBox(INVALID_SHORT_PAN_ID);
                         MessageBox.Show(INVALID_SHORT_PAN_ID);
@@ -1149,7 +1149,7 @@ namespace VelvoBex
             {
                 // The key must be hex and at least 32 characters long. The write goes out in upper
                 // case.
-                if (!Zigbee.ZigBeeUtilities.isHexString(linkKey.Text) || linkKey.Text.Length < 32)
+                if (!Zigbee.ZigBeeUtilities.isHexString(linkKey.Text) || linkKey.Text.Length < Zigbee.LinkKey.LINK_KEY_STRING_LENGTH)
                 {
                     updateLogBox(INVALID_LINK_KEY);
                     MessageBox.Show(INVALID_LINK_KEY);

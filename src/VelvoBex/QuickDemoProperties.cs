@@ -72,12 +72,12 @@ namespace VelvoBex
                 MessageBox.Show("Please select at least one channel.");
                 return;
             }
-            if (!ZigBeeUtilities.isHexString(extendedPanId.Text) || extendedPanId.Text.Length != 16)
+            if (!ZigBeeUtilities.isHexString(extendedPanId.Text) || extendedPanId.Text.Length != EPanId.EXTENDED_PAN_ID_STRING_LENGTH)
             {
                 MessageBox.Show("The Extended PAN ID must be 16 hexadecimal digits.");
                 return;
             }
-            if (!ZigBeeUtilities.isHexString(shortPanId.Text) || shortPanId.Text.Length != 4)
+            if (!ZigBeeUtilities.isHexString(shortPanId.Text) || shortPanId.Text.Length != PanId.SHORT_PAN_ID_STRING_LENGTH)
             {
                 MessageBox.Show("The Short PAN ID must be 4 hexadecimal digits.");
                 return;

@@ -11,7 +11,7 @@ namespace Zigbee
     public class PanId
     {
         public const int SHORT_PAN_ID_BYTE_LENGTH = 2;
-        public const int SHORT_PAN_ID_ID_STRING_LENGTH = 4;
+        public const int SHORT_PAN_ID_STRING_LENGTH = 4;
 
         private const string MODULE = "[SHORT PAN ID]: ";
 
@@ -28,7 +28,7 @@ namespace Zigbee
         {
             // Invalid input is only logged. The object is still created, with a zeroed byte array
             // and an empty string.
-            if (address != null && address.Length == SHORT_PAN_ID_ID_STRING_LENGTH)
+            if (address != null && address.Length == SHORT_PAN_ID_STRING_LENGTH)
             {
                 this.stringValue = address;
                 byte[] addressArray = ZigBeeUtilities.hexStringToByteArray(address);
