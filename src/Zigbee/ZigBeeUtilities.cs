@@ -72,7 +72,7 @@ namespace Zigbee
                     break;
                  }catch (System.ArgumentException)
                  {
-                    // A minus sign in a pair is refused the same way.
+                    // A minus sign in a pair, or an odd trailing character, is refused the same way.
                     bytes = new byte[0];
                     break;
                  }//end try catch

@@ -130,8 +130,9 @@ namespace VelvoBex.Data.ListItems
                         try
                         {
                             // A trailing odd digit makes Substring throw
-                            // ArgumentOutOfRangeException, and non-hex text throws
-                            // FormatException. Both end the loop with converted set to null.
+                            // ArgumentOutOfRangeException, a minus sign makes Convert throw
+                            // ArgumentException, and non-hex text throws FormatException. All
+                            // end the loop with converted set to null.
                             string hexByte = noWhitespacePayload.Substring(x, 2).ToUpper();
                             converted[(x / 2)] = Convert.ToByte(hexByte, 16);
 
@@ -139,11 +140,6 @@ namespace VelvoBex.Data.ListItems
                             validatedMatchedPayloadString += hexByte + " ";
                         }
                         catch (FormatException)
-                        {
-                            converted = null;
-                            break;
-                        }
-                        catch (ArgumentOutOfRangeException)
                         {
                             converted = null;
                             break;
