@@ -188,7 +188,38 @@ namespace VelvoBex.Tests
             // Start time sits at offsets 5 to 8, so the duration follows at 9.
             var start = new DorvoNex.Esi.SmartEnergy.RSEMessageDisplayStart { MessageId = 0x01020304, MessageControl = 5, Duration = 0x1234 };
             Assert.Equal(new byte[] { 0x34, 0x12 }, start.getBytes().Skip(4 + 9).Take(2));
+            start.StartTime = new DateTime(2026, 12, 17, 8, 0, 0);
+            start.Message = "Hi";
+            var shown = Assert.IsType<DorvoNex.Esi.SmartEnergy.RSEMessageDisplayStart>(Assert.Single(Parse(start.getBytes())));
+            Assert.Equal(start.StartTime, shown.StartTime);
+            Assert.Equal(0x1234, shown.Duration);
+            Assert.Equal("Hi", shown.Message);
+
+            var write = new DorvoNex.Esi.ZCLGeneral.RSEAttributeWrite { ClusterId = new ClusterId((short)0x0702), AttributeId = new AttributeId((short)0x0300), ZCLDataType = 0x21 };
+            var written = Assert.IsType<DorvoNex.Esi.ZCLGeneral.RSEAttributeWrite>(Assert.Single(Parse(write.getBytes())));
+            Assert.Equal(0x0702, written.ClusterId.getValue());
+            Assert.Equal(0x0300, written.AttributeId.getValue());
+            Assert.Equal(0x21, written.ZCLDataType);
+
+            var time = new DorvoNex.Esi.SmartEnergy.RSETimeWriteRequest { UTCTime = new DateTime(2026, 12, 17), TimeStatus = 3 };
+            var set = Assert.IsType<DorvoNex.Esi.SmartEnergy.RSETimeWriteRequest>(Assert.Single(Parse(time.getBytes())));
+            Assert.Equal(time.UTCTime, set.UTCTime);
+            Assert.Equal(3, set.TimeStatus);
         }
+
+        [Fact]
+        public void OutboundTextFields_SurviveTheWire()
+        {
+            var price = Assert.IsType<RSEPriceEventStart>(Assert.Single(Parse(new RSEPriceEventStart { RateLabel = "Peak" }.getBytes())));
+            Assert.Equal("Peak", price.RateLabel);
+
+            var cached = Assert.IsType<RSEPriceCachedEventResponse>(Assert.Single(Parse(new RSEPriceCachedEventResponse { RateLabel = "Tier 2" }.getBytes())));
+            Assert.Equal("Tier 2", cached.RateLabel);
+
+            var message = Assert.IsType<RSEMessageDisplayStart>(Assert.Single(Parse(new RSEMessageDisplayStart { Message = "Hello" }.getBytes())));
+            Assert.Equal("Hello", message.Message);
+        }
+
 
         [Fact]
         public void InstallationCode_CrcCheck()

@@ -28,7 +28,7 @@ namespace DorvoNex.Devices.SmartEnergy
         }
 
         /// <summary>
-        /// Only the fixed fields are written; the message and its length byte are not encoded here.
+        /// The payload is sized to the fixed fields, the length byte and the message text.
         /// </summary>
         override protected void buildPayload()
         {
@@ -37,6 +37,8 @@ namespace DorvoNex.Devices.SmartEnergy
                 return;
             }
 
+            byte[] dataBytes = StringUtilities.stringToByteArray(message);
+            payload = new byte[PAYLOAD_LENGTH + dataBytes.Length];
             int index = 0;
 
             payload[index++] = (byte)(messageId & 0xff);
@@ -52,6 +54,8 @@ namespace DorvoNex.Devices.SmartEnergy
             payload[index++] = (byte)((TimeUtilities.getAMITimeSpan(startTime) >> 24) & 0xff);
             payload[index++] = (byte)(duration & 0xff);
             payload[index++] = (byte)((duration >> 8) & 0xff);
+            payload[index++] = (byte)(dataBytes.Length & 0xff);
+            Array.Copy(dataBytes, 0, payload, index, dataBytes.Length);
         }
 
         /// <summary>

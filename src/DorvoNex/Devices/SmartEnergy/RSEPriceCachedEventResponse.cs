@@ -150,9 +150,10 @@ namespace DorvoNex.Devices.SmartEnergy{
 		/// Builds the payload bytes based on the data members
 		/// </summary>
 		protected override void buildPayload() {			
-			// buildPayload writes the 39 fixed bytes only; the rate label and its length byte are
-			// never written, so a round trip through this class loses the label.
+			// The 39 fixed bytes are followed by the rate label's length byte and text.
 			if (payload.Length < PAYLOAD_LENGTH) return;			
+			byte[] raw_rateLabel = StringUtilities.stringToByteArray(rateLabel);
+			payload = new byte[PAYLOAD_LENGTH + 1 + raw_rateLabel.Length];
 			int index = 0;
 
 			payload[index++] = (byte)(providerId & 0xFF);
@@ -201,6 +202,8 @@ namespace DorvoNex.Devices.SmartEnergy{
 			payload[index++] = (byte)(numberofBlockThresholds & 0xFF);
 			payload[index++] = (byte)(priceControl & 0xFF);
 			payload[index++] = (byte)(eventState & 0xFF);			
+			payload[index++] = (byte)(raw_rateLabel.Length & 0xFF);
+			Array.Copy(raw_rateLabel, 0, payload, index, raw_rateLabel.Length);
 		}
 
 		/// <summary>

@@ -54,6 +54,8 @@ namespace DorvoNex.Devices.SmartEnergy{
 			if(payload.Length<PAYLOAD_LENGTH) {
 				return;
 			}
+			byte [] tmpBytes = StringUtilities.stringToByteArray(rateLabel);
+			payload = new byte[PAYLOAD_LENGTH + tmpBytes.Length];
 			int i=0;
 			payload[i++] = (byte)(providerId & 0xFFU);
 			payload[i++] = (byte)((providerId >> 8 ) & 0xFFU);
@@ -94,6 +96,8 @@ namespace DorvoNex.Devices.SmartEnergy{
 			payload[i++] = (byte)(alternateCostTrailingDigit & 0xFF);
 			payload[i++] = (byte)(numberofBlockThresholds & 0xFF);
 			payload[i++] = (byte)(priceControl & 0xFF);
+			payload[i++] = (byte)(tmpBytes.Length & 0xFF);
+			Array.Copy(tmpBytes, 0, payload, i, tmpBytes.Length);
 		}
 		protected override void parse() {
 			// With fewer than 38 bytes, every field keeps its previous value.

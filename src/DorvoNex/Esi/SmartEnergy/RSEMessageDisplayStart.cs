@@ -1,4 +1,5 @@
 using System;
+using Zigbee;
 
 namespace DorvoNex.Esi.SmartEnergy
 {
@@ -17,7 +18,7 @@ namespace DorvoNex.Esi.SmartEnergy
 
         /// <summary>
         /// Laid out as U32 message ID, U8 control, U32 start time and U16 duration, which together
-        /// make 11 bytes; the text is not written by this class.
+        /// make 11 bytes, then the text's length byte; the text follows it.
         /// </summary>
         private static int PAYLOAD_LENGTH = 12;
 
@@ -45,6 +46,8 @@ namespace DorvoNex.Esi.SmartEnergy
                 return;
             }
 
+            byte[] messageBytes = StringUtilities.stringToByteArray(message);
+            payload = new byte[PAYLOAD_LENGTH + messageBytes.Length];
             int index = 0;
             // Little-endian: ID 0x01020304 is written as 04 03 02 01.
             payload[index++] = (byte)(messageId & 0xFF);
@@ -55,9 +58,14 @@ namespace DorvoNex.Esi.SmartEnergy
             payload[index++] = (byte)(messageControl & 0xFF);
 
             // Start time occupies offsets 5 to 8; duration follows at offset 9.
-            index += 4;
+            payload[index++] = (byte)(TimeUtilities.getAMITimeSpan(startTime) & 0xFF);
+            payload[index++] = (byte)((TimeUtilities.getAMITimeSpan(startTime) >> 8) & 0xFF);
+            payload[index++] = (byte)((TimeUtilities.getAMITimeSpan(startTime) >> 16) & 0xFF);
+            payload[index++] = (byte)((TimeUtilities.getAMITimeSpan(startTime) >> 24) & 0xFF);
             payload[index++] = (byte)(duration & 0xFF);
             payload[index++] = (byte)((duration >> 8) & 0xFF);            
+            payload[index++] = (byte)(messageBytes.Length & 0xFF);
+            Array.Copy(messageBytes, 0, payload, index, messageBytes.Length);
 
 
         }
@@ -83,12 +91,22 @@ namespace DorvoNex.Esi.SmartEnergy
             messageControl += (byte)(payload[index++] & 0xFF);
 
             // Start time occupies offsets 5 to 8; duration follows at offset 9.
-            index += 4;
+            int time = 0;
+            time += (payload[index++] & 0xFF);
+            time += ((payload[index++] & 0xFF) << 8);
+            time += ((payload[index++] & 0xFF) << 16);
+            time += ((payload[index++] & 0xFF) << 24);
+            startTime = TimeUtilities.getDateTimeForAMITimeSpan(time);
 
             duration = 0;
             // Duration 0xFFFF (unlimited) reads back as -1 in the signed short.
             duration += (short)(payload[index++] & 0xFF);
             duration += (short)((payload[index++] & 0xFF) << 8);
+
+            // The length byte at offset 11 is cut to the bytes left after it.
+            byte[] dataBytes = new byte[Math.Min(payload[index++] & 0xFF, payload.Length - index)];
+            Array.Copy(payload, index, dataBytes, 0, dataBytes.Length);
+            message = StringUtilities.byteArrayToString(dataBytes);
             
         }
 

@@ -1,12 +1,12 @@
 using System;
+using Zigbee;
 
 namespace DorvoNex.Esi.SmartEnergy
 {
     public class RSETimeWriteRequest : AbstractRSECommand
     {
         /// <summary>
-        /// The length counts a 4-byte time plus a 1-byte status. However, only the status is
-        /// written or read, and it sits at offset 0.
+        /// The length counts a 4-byte time plus a 1-byte status, which sits at offset 4.
         /// </summary>
         private static int PAYLOAD_LENGTH =
             4 +
@@ -33,8 +33,10 @@ namespace DorvoNex.Esi.SmartEnergy
             {
                 int fieldPos = 0;
       
-                // UTCTime is not serialized. The status is the only byte written, and it goes at
-                // offset 0.
+                payload[fieldPos++] = (byte)(TimeUtilities.getAMITimeSpan(uTCTime) & 0xFF);
+                payload[fieldPos++] = (byte)((TimeUtilities.getAMITimeSpan(uTCTime) >> 8) & 0xFF);
+                payload[fieldPos++] = (byte)((TimeUtilities.getAMITimeSpan(uTCTime) >> 16) & 0xFF);
+                payload[fieldPos++] = (byte)((TimeUtilities.getAMITimeSpan(uTCTime) >> 24) & 0xFF);
                 payload[fieldPos++] = (byte)((timeStatus) & 0xFF);
       
             }
@@ -51,8 +53,13 @@ namespace DorvoNex.Esi.SmartEnergy
             {
                 int fieldPos = 0;
            
+                int time = 0;
+                time += (payload[fieldPos++] & 0xFF);
+                time += ((payload[fieldPos++] & 0xFF) << 8);
+                time += ((payload[fieldPos++] & 0xFF) << 16);
+                time += ((payload[fieldPos++] & 0xFF) << 24);
+                uTCTime = TimeUtilities.getDateTimeForAMITimeSpan(time);
                 timeStatus = 0;
-                // UTCTime is never filled from the payload and keeps its prior value.
                 timeStatus += (byte)(payload[fieldPos++] & 0xFF);
             }
         }

@@ -4,8 +4,8 @@ using Zigbee;
 namespace DorvoNex.Esi.ZCLGeneral
 {
     /// <summary>
-    /// Payload layout is node ID (2), EUI64 (8), endpoint, cluster type, data type. That fills 13
-    /// of the 17 bytes; clusterId and attributeId are not serialized.
+    /// Payload layout is node ID (2), EUI64 (8), endpoint, cluster ID (2), cluster type,
+    /// attribute ID (2), data type: 17 bytes.
     /// </summary>
     public class RSEAttributeWrite: AbstractRSECommand
     {
@@ -99,15 +99,35 @@ namespace DorvoNex.Esi.ZCLGeneral
 	    	// Endpoint
 	    	payload[i++] = (Byte)(this.endpoint & 0xFF);
 	    	
+	    	// Build the Cluster ID
+	    	if (this.clusterId != null){
+	    		Byte[] status_data = this.clusterId.getBytes();
+	    		for (Int32 c=0; c<status_data.Length; c++){
+	    			payload[i++] = status_data[c];
+	    		}
+	    	} else {
+                i += 2;
+	    	}
+
 	    	// Cluster Type
             payload[i++] = (Byte)(this.clusterType & 0xFF);
+
+	    	// Build the Attribute ID
+	    	if (this.attributeId != null){
+	    		Byte[] status_data = this.attributeId.getBytes();
+	    		for (Int32 c=0; c<status_data.Length; c++){
+	    			payload[i++] = status_data[c];
+	    		}
+	    	} else {
+                i += 2;
+	    	}
 
 	        // ZCL Data Type
             payload[i++] = (Byte)(this.zCLDataType & 0xFF);
 	    }
 	    
         /// <summary>
-        /// Reads the same 13-byte layout that buildPayload writes. Nothing is parsed if the payload
+        /// Reads the same 17-byte layout that buildPayload writes. Nothing is parsed if the payload
         /// is under 17 bytes.
         /// </summary>
         protected override void parse()
@@ -139,9 +159,25 @@ namespace DorvoNex.Esi.ZCLGeneral
             this.endpoint = 0;
             this.endpoint += (Byte)(this.payload[i++] & 0xFF);
 
+            // Parse out Cluster ID
+            Byte[] clusterIdBytes = new Byte[2];
+            for (Int32 c = 0; c < clusterIdBytes.Length; c++)
+            {
+                clusterIdBytes[c] = this.payload[i++];
+            }
+            this.clusterId = new ClusterId(clusterIdBytes);
+
             // Parse out Cluster Type
             this.clusterType = 0;
             this.clusterType += (Byte)(this.payload[i++] & 0xFF);
+
+            // Parse out Attribute ID
+            Byte[] attributeIdBytes = new Byte[2];
+            for (Int32 c = 0; c < attributeIdBytes.Length; c++)
+            {
+                attributeIdBytes[c] = this.payload[i++];
+            }
+            this.attributeId = new AttributeId(attributeIdBytes);
 
             // Parse out ZCL Data Type
             this.zCLDataType = 0;
