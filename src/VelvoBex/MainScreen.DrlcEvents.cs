@@ -386,11 +386,11 @@ namespace VelvoBex
                     deviceSerialOperations.enqueueCommand(erpt);
 
                     //Change button text and row color
-                    drlcReceivedOverride.Text = OPT_OUT;
-                    //White
-                    eventReceivedEntries.CurrentRow.DefaultCellStyle.BackColor = Color.White;
-                    //Blue highlight
-                    eventReceivedEntries.CurrentRow.DefaultCellStyle.SelectionBackColor = SystemColors.Highlight;
+                    drlcReceivedOverride.Text = OPT_IN;
+                    //Green
+                    eventReceivedEntries.CurrentRow.DefaultCellStyle.BackColor = Color.LightGreen;
+                    //LightGreen highlight
+                    eventReceivedEntries.CurrentRow.DefaultCellStyle.SelectionBackColor = Color.MediumSpringGreen;
 
                     //Change data/event received list item
                     er.EventOverride = true;
@@ -407,11 +407,11 @@ namespace VelvoBex
                     deviceSerialOperations.enqueueCommand(erpt);
 
                     //Change button text and row color
-                    drlcReceivedOverride.Text = OPT_IN;
-                    //Green
-                    eventReceivedEntries.CurrentRow.DefaultCellStyle.BackColor = Color.LightGreen;
-                    //LightGreen highlight
-                    eventReceivedEntries.CurrentRow.DefaultCellStyle.SelectionBackColor = Color.MediumSpringGreen;
+                    drlcReceivedOverride.Text = OPT_OUT;
+                    //White
+                    eventReceivedEntries.CurrentRow.DefaultCellStyle.BackColor = Color.White;
+                    //Blue highlight
+                    eventReceivedEntries.CurrentRow.DefaultCellStyle.SelectionBackColor = SystemColors.Highlight;
 
                     //Change data/event received list item
                     er.EventOverride = false;

@@ -11,7 +11,7 @@ namespace VelvoBex.Tests
         private static readonly int[] SEChannels = { 11, 14, 15, 19, 20, 24, 25 };
 
         /// <summary>Opens the stand-in's port and waits until its network status has reached MainScreen.</summary>
-        private static void Open(ProgramDriver program, StandIn module)
+        internal static void Open(ProgramDriver program, StandIn module)
         {
             var initial = program.Main.NetworkStatus;
             program.Do(() => program.Field<ComboBox>("comPortsDropDown").SelectedItem = module.Link);

@@ -47,8 +47,8 @@ namespace VelvoBex.Data.ListItems
             this.EventControl = der.EventControl;
             // Records the local time the item was created, not the event's start time.
             this.DateTime = DateTime.Now;
-            // Every new item starts with the override flag set.
-            this.EventOverride = true;
+            // Every new item starts not opted out, so the first override sends an opt out.
+            this.EventOverride = false;
         }       
 
         public UInt32 IssuerEventId
