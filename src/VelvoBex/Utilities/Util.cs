@@ -132,18 +132,32 @@ namespace VelvoBex.Utilities
                     {
                         startYear -= 1;
                     }
-                    // Only Month, Day and TimeOfDay are read. For floating rules such as a week of
-                    // the month, Day is not a meaningful calendar day, so the built date may be
-                    // wrong or may throw.
-                    dstStart = new DateTime(startYear, rule.DaylightTransitionStart.Month, rule.DaylightTransitionStart.Day,
+                    // The day is the rule's fixed day, or for floating rules the given week's
+                    // weekday in that month (see getTransitionDay).
+                    dstStart = new DateTime(startYear, rule.DaylightTransitionStart.Month, getTransitionDay(startYear, rule.DaylightTransitionStart),
                         rule.DaylightTransitionStart.TimeOfDay.Hour, rule.DaylightTransitionStart.TimeOfDay.Minute, rule.DaylightTransitionStart.TimeOfDay.Second);
-                    dstEnd = new DateTime(endYear, rule.DaylightTransitionEnd.Month, rule.DaylightTransitionEnd.Day,
+                    dstEnd = new DateTime(endYear, rule.DaylightTransitionEnd.Month, getTransitionDay(endYear, rule.DaylightTransitionEnd),
                         rule.DaylightTransitionEnd.TimeOfDay.Hour, rule.DaylightTransitionEnd.TimeOfDay.Minute, rule.DaylightTransitionEnd.TimeOfDay.Second);
 
                 }
             }
 
             return new DateTime[] { dstStart, dstEnd };
+        }
+
+        /// <summary>
+        /// Day of the month on which a transition falls in the given year. A floating rule names a
+        /// weekday in week 1 to 4 of the month, or week 5 for the last one.
+        /// </summary>
+        private static int getTransitionDay(int year, TimeZoneInfo.TransitionTime transition)
+        {
+            if (transition.IsFixedDateRule)
+            {
+                return transition.Day;
+            }
+            int first = (int)new DateTime(year, transition.Month, 1).DayOfWeek;
+            int day = 1 + ((int)transition.DayOfWeek - first + 7) % 7 + (transition.Week - 1) * 7;
+            return day > DateTime.DaysInMonth(year, transition.Month) ? day - 7 : day;
         }
 
         /// <summary>
