@@ -58,10 +58,11 @@ namespace DorvoNex.Esi.SmartEnergy
             payload[index++] = (byte)(messageControl & 0xFF);
 
             // Start time occupies offsets 5 to 8; duration follows at offset 9.
-            payload[index++] = (byte)(TimeUtilities.getAMITimeSpan(startTime) & 0xFF);
-            payload[index++] = (byte)((TimeUtilities.getAMITimeSpan(startTime) >> 8) & 0xFF);
-            payload[index++] = (byte)((TimeUtilities.getAMITimeSpan(startTime) >> 16) & 0xFF);
-            payload[index++] = (byte)((TimeUtilities.getAMITimeSpan(startTime) >> 24) & 0xFF);
+            int time = TimeUtilities.getAMITimeSpan(startTime);
+            payload[index++] = (byte)(time & 0xFF);
+            payload[index++] = (byte)((time >> 8) & 0xFF);
+            payload[index++] = (byte)((time >> 16) & 0xFF);
+            payload[index++] = (byte)((time >> 24) & 0xFF);
             payload[index++] = (byte)(duration & 0xFF);
             payload[index++] = (byte)((duration >> 8) & 0xFF);            
             payload[index++] = (byte)(messageBytes.Length & 0xFF);

@@ -33,10 +33,11 @@ namespace DorvoNex.Esi.SmartEnergy
             {
                 int fieldPos = 0;
       
-                payload[fieldPos++] = (byte)(TimeUtilities.getAMITimeSpan(uTCTime) & 0xFF);
-                payload[fieldPos++] = (byte)((TimeUtilities.getAMITimeSpan(uTCTime) >> 8) & 0xFF);
-                payload[fieldPos++] = (byte)((TimeUtilities.getAMITimeSpan(uTCTime) >> 16) & 0xFF);
-                payload[fieldPos++] = (byte)((TimeUtilities.getAMITimeSpan(uTCTime) >> 24) & 0xFF);
+                int time = TimeUtilities.getAMITimeSpan(uTCTime);
+                payload[fieldPos++] = (byte)(time & 0xFF);
+                payload[fieldPos++] = (byte)((time >> 8) & 0xFF);
+                payload[fieldPos++] = (byte)((time >> 16) & 0xFF);
+                payload[fieldPos++] = (byte)((time >> 24) & 0xFF);
                 payload[fieldPos++] = (byte)((timeStatus) & 0xFF);
       
             }
